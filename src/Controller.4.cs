@@ -1,0 +1,927 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using System.IO;
+using System.Globalization;
+using System.Threading;                     //obsługa wątków
+using ELLETEC.Properties;
+
+namespace ELLETEC
+{
+    public partial class Controller : Form
+    {
+        void liczniki_edycja_CheckedChanged(object sender, EventArgs e)
+        {
+            // While editing, the day field is writable and licznik is disabled. The save button is
+            // enabled only in this state.
+            if (liczniki_edycja.Checked == true)                        //jeśli włączona edycja
+            {
+                licznik_dni.ReadOnly = false;                               //pole jest możliwe do edycji
+                licznik.Enabled = false;                                    //zegar wyłączony
+                liczniki_zapisz.Enabled = true;                             //przycisk zapisz jest aktywny
+            }
+            else                                                    //jeśli edycja wyłączona
+            {
+                licznik_dni.ReadOnly = true;                               //pole nieedytowalne
+                licznik.Enabled = true;                                    //zegar aktywny
+                liczniki_zapisz.Enabled = false;                             //przycisk zapisz jest nieaktywny
+            }
+        }
+
+        /// <summary>
+        /// Packs three parts into one 24-bit count. Example: 1, 2, 3 gives 1*65536 + 2*256 + 3 =
+        /// 66051. Above 0xFFFFFF all parts become 0xFF, below zero all become 0, and in both cases
+        /// false is returned. The caller receives the clamped parts through ref.
+        /// </summary>
+        private bool CheckCouters(ref int high, ref int med, ref int low)
+        {
+            Int32 counter;
+
+
+            counter = high * 256 * 256 + med * 256 + low;
+
+            if (counter > 0xffffff)
+            {
+                high = 0xff;
+                med = 0xff;
+                low = 0xff;
+                return false;
+            }
+            if (counter < 0)
+            {
+                high = 0x00;
+                med = 0x00;
+                low = 0x00;
+                return false;
+            }
+
+
+
+            return true;
+        }
+        private void liczniki_zapisz_Click(object sender, EventArgs e)
+        {
+            // Writes to the device happen only when _firstFill is clear and Connected is true. The
+            // other handlers use the same guard.
+            if (!_firstFill && Connected)
+            {
+                // Unchecking raises liczniki_edycja_CheckedChanged, which makes the day field
+                // read-only again and disables this button.
+                liczniki_edycja.Checked = false;                            //wyłącz edycję        
+
+                int days;
+                int hours;
+                int minutes;
+                int seconds;
+                int periodToSend;
+
+
+                days = (Decimal.ToInt32(licznik_dni.Value));
+                // Only the time-of-day part of licznik is used and its date is ignored. Days come
+                // from the separate field.
+                hours = Decimal.ToInt32(licznik.Value.Hour);
+                minutes = Decimal.ToInt32(licznik.Value.Minute);
+                seconds = Decimal.ToInt32(licznik.Value.Second);
+
+                periodToSend = PeriodToSeconds(days, hours, minutes, seconds);
+                comm.WriteToRAMShort(map.RAM.Outputs.GetAddrTimer(_settings.outputs.OutNo), periodToSend);
+            }
+        }
+
+        private void reset_Click(object sender, EventArgs e)
+        {
+            ResetCounter();
+        }
+
+        private void jasność_ekr_ValueChanged(object sender, EventArgs e)
+        {
+            if (!_firstFill && Connected)
+            {
+                int lcdBri;
+
+                lcdBri = Decimal.ToInt32(jasność_ekr.Value);
+                comm.WriteToRAM(map.RAM.lcdBri, lcdBri);
+            }
+        }
+
+
+        private void jasność_ekr_noc_ValueChanged(object sender, EventArgs e)
+        {
+            if (!_firstFill && Connected)
+            {
+                int lcdBriNight;
+
+                lcdBriNight = Decimal.ToInt32(jasność_ekr_noc.Value);
+                comm.WriteToRAM(map.RAM.lcdBriNight, lcdBriNight);
+            }
+        }
+
+        /// <summary>
+        /// Measure index 6 is the one the log header labels %RH.
+        /// </summary>
+        private void ww_max_dzień_ValueChanged(object sender, EventArgs e)
+        {
+            if (!_firstFill && Connected)
+            {
+                // The day band must leave room for twice the hysteresis. Example: with minimum 60
+                // and hysteresis 5, the maximum must be at least 70. A rejected value is replaced
+                // with the one read from device RAM, and setting it raises this handler again.
+                if (ww_min_dzień.Value + 2 * ww_histereza.Value <= ww_max_dzień.Value)
+                {
+                    comm.WriteToRAMInt(map.RAM.Measures.GetAddrDayHigh(6), Decimal.ToInt32(ww_max_dzień.Value));
+                }
+                else
+                {
+                    ww_max_dzień.Value = comm.ReadRAMSafeInt(map.RAM.Measures.GetAddrDayHigh(6));
+                }
+            }
+        }
+
+        private void ww_histereza_ValueChanged(object sender, EventArgs e)
+        {
+            if (!_firstFill && Connected)
+            {
+                // A new hysteresis must fit the day band and the night band at the same time.
+                if ((ww_min_dzień.Value + 2 * ww_histereza.Value <= ww_max_dzień.Value) && (ww_min_noc.Value + 2 * ww_histereza.Value <= ww_max_noc.Value))
+                {
+                    // Hysteresis uses the single-value read and write, while the limits use the
+                    // Int variants.
+                    comm.WriteToRAM(map.RAM.Measures.GetAddrHysteresis(6), Decimal.ToInt32(ww_histereza.Value));
+                }
+                else
+                {
+                    ww_histereza.Value = comm.ReadRAMSafe(map.RAM.Measures.GetAddrHysteresis(6));
+                }
+            }
+        }
+
+        private void ww_max_noc_ValueChanged(object sender, EventArgs e)
+        {
+            if (!_firstFill && Connected)
+            {
+                if (ww_min_noc.Value + 2 * ww_histereza.Value <= ww_max_noc.Value)
+                {
+                    comm.WriteToRAMInt(map.RAM.Measures.GetAddrNightHigh(6), Decimal.ToInt32(ww_max_noc.Value));
+                }
+                else
+                {
+                    ww_max_noc.Value = comm.ReadRAMSafeInt(map.RAM.Measures.GetAddrNightHigh(6));
+                }
+            }
+        }
+
+        private void ww_min_dzień_ValueChanged(object sender, EventArgs e)
+        {
+            if (!_firstFill && Connected)
+            {
+                if (ww_min_dzień.Value + 2 * ww_histereza.Value <= ww_max_dzień.Value)
+                {
+                    comm.WriteToRAMInt(map.RAM.Measures.GetAddrDayLow(6), Decimal.ToInt32(ww_min_dzień.Value));
+                }
+                else
+                {
+                    ww_min_dzień.Value = comm.ReadRAMSafeInt(map.RAM.Measures.GetAddrDayLow(6));
+                }
+            }
+        }
+        private void ww_min_noc_ValueChanged(object sender, EventArgs e)
+        {
+            if (!_firstFill && Connected)
+            {
+                if (ww_min_noc.Value + 2 * ww_histereza.Value <= ww_max_noc.Value)
+                {
+                    comm.WriteToRAMInt(map.RAM.Measures.GetAddrNightLow(6), Decimal.ToInt32(ww_min_noc.Value));
+                }
+                else
+                {
+                    ww_min_noc.Value = comm.ReadRAMSafeInt(map.RAM.Measures.GetAddrNightLow(6));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Alarm limits are written without any check against the day or night band.
+        /// </summary>
+        private void ww_alarm_wysoki_ValueChanged(object sender, EventArgs e)
+        {
+            if (!_firstFill && Connected)
+            {
+                comm.WriteToRAMInt(map.RAM.Measures.GetAddrAlarmHigh(6), Decimal.ToInt32(ww_alarm_wysoki.Value));
+            }
+        }
+
+        private void ww_alarm_niski_ValueChanged(object sender, EventArgs e)
+        {
+            if (!_firstFill && Connected)
+            {
+                comm.WriteToRAMInt(map.RAM.Measures.GetAddrAlarmLow(6), Decimal.ToInt32(ww_alarm_niski.Value));
+            }
+        }
+
+
+        /// <summary>
+        /// When the worker is started from the UI thread, this event runs on that thread, so
+        /// RefreshTab can update controls.
+        /// </summary>
+        void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+
+            //przygotywanie formularza do pracy
+            RefreshTab();
+        }
+
+        private void alarm_dźwięk_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!_firstFill && Connected)
+            {
+                byte data;
+
+
+                // The sound alarm flag is bit 3 of the timeDaylightSave byte. Reading and writing
+                // back the whole byte keeps the other bits, and 0xF7 clears only bit 3.
+                data = (byte)comm.ReadRAMSafe(map.RAM.timeDaylightSave);
+
+                if (alarm_dźwięk.Checked)
+                {
+                    data |= (1 << 3);
+                }
+                else
+                {
+                    data &= 0xf7;
+                }
+
+                comm.WriteToRAM(map.RAM.timeDaylightSave, data);
+            }
+        }
+
+        private void aktualizacja_znajdź_Click(object sender, EventArgs e)
+        {
+            aktualizacja_openFileDialog.ShowDialog();
+
+            nazwa_pliku.Text = aktualizacja_openFileDialog.FileName;
+
+            // A cancelled dialog leaves FileName as it was, possibly empty. On a read error
+            // _plikHex keeps its previous contents.
+            if (!string.IsNullOrWhiteSpace(nazwa_pliku.Text))
+            {
+                try
+                {
+                    _plikHex = System.IO.File.ReadAllLines(nazwa_pliku.Text);
+                    label_ładuj.Text = "Plik załadowany";
+                }
+                catch
+                {
+                    label_ładuj.Text = "Błąd podczas ładowania pliku";
+                }
+            }
+            else
+            {
+                label_ładuj.Text = "Nazwa pliku jest pusta";
+            }
+        }
+
+        private void aktualizacja_programuj_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        {
+            if (!_firstFill && Connected)
+            {
+                // SensorNumber is 1 or 2, set by the radio buttons, while the address helper takes
+                // a 0-based index.
+                comm.WriteToRAM(map.RAM.phSettings.GetAddrReminder(_settings.ph.SensorNumber - 1), Decimal.ToInt32(przyp_kalib_mies.Value));
+            }
+        }
+
+
+        private void EnableLogging_CheckedChanged(object sender, EventArgs e)
+        {
+            // The setting is saved at once rather than when the form closes.
+            Properties.Settings.Default.logging = EnableLogging.Checked;
+            Properties.Settings.Default.Save();
+
+            Logger.Enabled = EnableLogging.Checked;
+            // A fresh timestamped name is generated each time logging is switched on with auto
+            // naming.
+            if (EnableLogging.Checked && logger_file_name_auto.Checked)
+            {
+                GenerateLogFileName();
+            }
+        }
+
+        private void button1_Click_1(object sender, EventArgs e)
+        {
+            LoggerFileDialog.ShowDialog();
+            logging_file_name.Text = LoggerFileDialog.FileName;
+            if (string.IsNullOrWhiteSpace(logging_file_name.Text))
+            {
+                toolStripStatusLabel1.Text = "Nazwa pliku jest pusta";
+            }
+        }
+
+        /// <summary>
+        /// Any unit text other than "min" is treated as seconds. Example: 5 with "min" gives 300
+        /// seconds.
+        /// </summary>
+        private TimeSpan GetInterval()
+        {
+            if (logging_interval_unit.Text == "min")
+            {
+                return TimeSpan.FromMinutes((double)logging_interval.Value);
+            }
+            else
+            {
+                return TimeSpan.FromSeconds((double)logging_interval.Value);
+            }
+        }
+
+        private void logging_interval_ValueChanged(object sender, EventArgs e)
+        {
+            _interval = GetInterval();
+
+            Properties.Settings.Default.logging_interval = logging_interval.Value;
+            Properties.Settings.Default.Save();
+        }
+
+        private void logging_interval_unit_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            _interval = GetInterval();
+
+            Properties.Settings.Default.logging_unit = logging_interval_unit.Text;
+            Properties.Settings.Default.Save();
+        }
+
+        private void logger_file_name_auto_CheckedChanged(object sender, EventArgs e)
+        {
+            GenerateLogFileName();
+
+            Properties.Settings.Default.logging_auto_name = logger_file_name_auto.Checked;
+            Properties.Settings.Default.Save();
+        }
+
+        private void GenerateLogFileName()
+        {
+            string currentDateTime;
+            string autoFileName;
+
+
+            // DateTime.Now.ToString follows the current culture. Spaces and colons are replaced
+            // because Windows file names cannot contain colons.
+            currentDateTime = DateTime.Now.ToString();
+            currentDateTime = currentDateTime.Replace(" ", "_");
+            currentDateTime = currentDateTime.Replace(":", "-");
+
+            // This is a relative path, so the file goes under logs in the working directory.
+            autoFileName = @"logs\" + połączenie.Text + "_" + currentDateTime + ".csv";
+
+            if (logger_file_name_auto.Checked)
+            {
+                logging_file_name.Text = autoFileName;
+                logging_file_name.Enabled = false;
+                Logging_browse.Enabled = false;
+            }
+            else
+            {
+                // Turning auto naming off resets the field to the fixed name and drops any name
+                // entered earlier.
+                logging_file_name.Text = "elletec_log.csv";
+                logging_file_name.Enabled = true;
+                Logging_browse.Enabled = true;
+            }
+        }
+
+        private void TypLampy_SelectedValueChanged(object sender, EventArgs e)
+        {
+            int value;
+
+
+            // Read-modify-write: only bit 5, the polarity bit, changes, and the other type bits
+            // are kept.
+            value = comm.ReadRAM(map.RAM.Outputs.GetAddrType(_settings.outputs.OutNo));
+            const int bitPos = 5;                                       //bit 5 zawiera informację o kierunku - znak
+            const int bitMask = 0x01 << bitPos;
+
+            // Index 0 clears the bit and index 1 sets it. Any other index writes the value back
+            // unchanged but still marks the output as not negative.
+            if (TypLampy.SelectedIndex == 0)                            //wypełnienie dodatnie
+            {
+                value = value & ~bitMask;                               // i-1<-0
+            }
+            if (TypLampy.SelectedIndex == 1)
+            {
+                value = value | bitMask;                                // i-1<-1
+            }
+
+            _settings.outputs.Negative = TypLampy.SelectedIndex == 1;
+            comm.WriteToRAM(map.RAM.Outputs.GetAddrType(_settings.outputs.OutNo), value);
+        }
+
+        private void ph_Zero_Click(object sender, EventArgs e)
+        {
+            DialogResult dialogResult = MessageBox.Show("Podłącz terminator do złącza BNC.", "Zerowanie przetwornika A/C", MessageBoxButtons.OKCancel);
+
+            if (dialogResult == System.Windows.Forms.DialogResult.OK)
+            {
+                int value;
+
+
+                // The current ADC reading of the selected sensor is stored as its electrode zero.
+                // The terminator must be attached before OK is pressed.
+                value = _settings.ph.AdcValue;
+                comm.WriteToRAMInt(map.RAM.phSettings.GetAddrElZero(_settings.ph.SensorNumber - 1), value);
+            }
+        }
+
+        /// <summary>
+        /// These radio handlers act only on the button being checked. The unchecking event of the
+        /// previous button is ignored.
+        /// </summary>
+        private void temp_sensor_1_CheckedChanged(object sender, EventArgs e)
+        {
+            if (temp_sensor_1.Checked)
+                _settings.temperature.SensorNumber = 1;
+        }
+
+        private void temp_sensor_2_CheckedChanged(object sender, EventArgs e)
+        {
+            if (temp_sensor_2.Checked)
+                _settings.temperature.SensorNumber = 2;
+        }
+
+        private void temp_sensor_3_CheckedChanged(object sender, EventArgs e)
+        {
+            if (temp_sensor_3.Checked)
+                _settings.temperature.SensorNumber = 3;
+        }
+
+        private void temp_sensor_4_CheckedChanged(object sender, EventArgs e)
+        {
+            if (temp_sensor_4.Checked)
+                _settings.temperature.SensorNumber = 4;
+        }
+
+        private void ph_sens_1_CheckedChanged(object sender, EventArgs e)
+        {
+            if (ph_sens_1.Checked)
+                _settings.ph.SensorNumber = 1;
+        }
+
+        private void ph_sens_2_CheckedChanged(object sender, EventArgs e)
+        {
+            if (ph_sens_2.Checked)
+                _settings.ph.SensorNumber = 2;
+        }
+
+        private class OutputRegister
+        {
+            public OutputRegister(int address, int value)
+            {
+                Address = address;
+                Value = value;
+            }
+
+            public int Address { get; set; }
+            public int Value { get; set; }
+        }
+
+        private delegate void StartRefreshScratchPad();
+    }
+
+    public class SerialPortLogger : Form
+    {
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private System.ComponentModel.IContainer components;
+        private TextBox textBox1;
+
+        private void InitializeComponent()
+        {
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.SuspendLayout();
+            // 
+            // textBox1
+            // 
+            this.textBox1.Location = new System.Drawing.Point(0, 0);
+            this.textBox1.Multiline = true;
+            this.textBox1.Name = "textBox1";
+            this.textBox1.Size = new System.Drawing.Size(281, 261);
+            this.textBox1.TabIndex = 0;
+            // 
+            // SerialPortLogger
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(284, 262);
+            this.Controls.Add(this.textBox1);
+            this.Name = "SerialPortLogger";
+            this.Text = "SerialPortLogger";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        public SerialPortLogger()
+        {
+            InitializeComponent();
+        }
+
+        public void Write(string msg)
+        {
+            // Appends msg at the end of the existing text.
+            textBox1.Text = textBox1.Text.Insert(textBox1.TextLength, msg);
+        }
+    }
+
+    public class MacLine
+    {
+        private byte _checksum;
+
+        public byte numberOfBytes = 0;
+        public UInt16 address = 0;
+        public byte command = 0;
+        public byte[] data = null;
+
+        public byte addressHi { get { return (byte)(address >> 8); } }
+        public byte addressLo { get { return (byte)(address); } }
+
+        public MacLine()
+        {
+        }
+
+        /// <summary>
+        /// Two's complement of the byte sum of the count, both address bytes, the command and the
+        /// data. The bytes plus the checksum therefore add to zero modulo 256. Example: count 1,
+        /// address 0x0010, command 0x01 and data 0x20 sum to 0x32, which gives 0xCE. data must
+        /// already be set, by Parse or directly.
+        /// </summary>
+        public byte Checksum
+        {
+            get
+            {
+                _checksum = numberOfBytes;
+                _checksum += addressHi;
+                _checksum += addressLo;
+                _checksum += command;
+
+                foreach (var item in data)
+                {
+                    // With command 0 the data bytes are held already encoded, so they are decoded
+                    // here. The sum is always taken over plain values.
+                    if (command == 0)
+                    {
+                        var temp = DecodeByte(item);
+                        _checksum += temp;
+                    }
+                    else
+                    {
+                        _checksum += item;
+                    }
+                }
+
+                // A sum of zero gives 256, and the cast turns that back into 0.
+                _checksum = (byte)(256 - _checksum);
+                return _checksum;
+            }
+        }
+
+        /// <summary>
+        /// Expects count, address and command as 2, 4 and 2 hex digits, followed by count data
+        /// bytes, with no leading colon. Example: "02001000AABB" has count 2 and length 8 + 2*2 =
+        /// 12. A wrong length or a non-hex pair returns false and leaves the fields partly filled.
+        /// </summary>
+        public bool Parse(string line)
+        {
+            if (string.IsNullOrEmpty(line)) return false;
+
+            if (!byte.TryParse(line.Substring(0, 2), NumberStyles.HexNumber, CultureInfo.CurrentCulture, out numberOfBytes))
+                return false;
+
+            if (line.Length != (8 + 2 * numberOfBytes)) return false;
+
+            if (!ushort.TryParse(line.Substring(2, 4), NumberStyles.HexNumber, CultureInfo.CurrentCulture, out address))
+                return false;
+
+            if (!byte.TryParse(line.Substring(6, 2), NumberStyles.HexNumber, CultureInfo.CurrentCulture, out command))
+                return false;
+
+            data = new byte[numberOfBytes];
+
+            for (byte i = 0; i < numberOfBytes; i++)
+            {
+                if (!byte.TryParse(line.Substring(8 + i * 2, 2), NumberStyles.HexNumber, CultureInfo.CurrentCulture, out data[i]))
+                    return false;
+            }
+            return true;
+        }
+
+        public string GenerateComLine()
+        {
+            // The colon plus count, address, command and checksum take 11 characters. Each data
+            // byte adds two more.
+            StringBuilder generatedLine = new StringBuilder(11 + 2 * numberOfBytes);
+
+            generatedLine.Append(":");
+            // The count goes out unencoded, while the address and command bytes are encoded.
+            generatedLine.Append(numberOfBytes.ToString("X2"));
+
+
+            byte tempByte = EncodeByte(addressHi);
+            generatedLine.Append(tempByte.ToString("X2"));
+
+            tempByte = EncodeByte(addressLo);
+            generatedLine.Append(tempByte.ToString("X2"));
+
+            tempByte = EncodeByte(command);
+            generatedLine.Append(tempByte.ToString("X2"));
+
+            byte encodedByte = 0x00;
+            for (byte i = 0; i < numberOfBytes; i++)
+            {
+                // With command 0 the data already holds encoded bytes, so they are sent as they
+                // are.
+                if (command != 0x00)
+                    encodedByte = EncodeByte(data[i]);
+                else
+                    encodedByte = data[i];
+
+                generatedLine.Append(encodedByte.ToString("X2"));
+            }
+
+            // The checksum is appended unencoded and is computed over plain values.
+            generatedLine.Append(Checksum.ToString("X2"));
+
+            return generatedLine.ToString();
+        }
+
+        /// <summary>
+        /// Swaps the two nibbles of the byte, then XORs the result with 0x3C. Example: 0x12 becomes
+        /// 0x21 after the swap and 0x1D after the XOR. DecodeByte undoes this in reverse order.
+        /// </summary>
+        private byte EncodeByte(byte input)
+        {
+            byte temp1 = (byte)(input & 0xf0);	//Zamiana nibli klejność bitów jak w MAC-u 
+            temp1 >>= 4;	//Przesuń MSNibbla na odpowiednią pozycję 
+            byte temp2 = (byte)(input & 0x0f);
+            temp2 <<= 4;
+            byte temp3 = (byte)(temp1 | temp2);
+
+            temp3 ^= 0x3C;	//Zakoduj znak 
+
+            return temp3;
+        }
+
+        /// <summary>
+        /// Inverse of EncodeByte: it XORs with 0x3C first and then swaps the nibbles, so 0x1D gives
+        /// back 0x12.
+        /// </summary>
+        private byte DecodeByte(byte input)
+        {
+            byte temp1, temp2;
+            byte temp3 = (byte)(input ^ 0x3c);
+            temp1 = (byte)(temp3 & 0xf0);
+            //Zamiana nibli klejność bitów jak w MAC-u
+            temp1 >>= 4;	//Przesuń MSNibbla na odpowiednią pozycję
+
+            temp2 = (byte)(temp3 & 0x0f);
+            temp2 <<= 4;    //Przesunięcie nibla na odpowiednie miejsce 
+            temp3 = (byte)(temp1 | temp2);
+
+            return temp3;
+        }
+    }
+
+    public class DataRecordMeasure
+    {
+        public bool Present;
+        public bool Rise;
+        public bool Lower;
+        public bool AlarmHigh;
+        public bool AlarmLow;
+        public decimal CurrValue;
+    }
+
+    /// <summary>
+    /// Holds 9 measure slots and 25 outputs. Going by HeaderString, slots 0 to 3 are temperatures,
+    /// 4 and 5 pH, 6 %RH and 7 mV.
+    /// </summary>
+    public class DataRecord
+    {
+        public DateTime dateAndTime;
+        public int dateDayOfWeek;
+        public int powerOnDelay;
+        public bool day;
+        public bool lightDay;
+        public bool lightNight;
+        public bool alarmCalibrationOutOfDate;
+        public DataRecordMeasure[] measure;
+        public DataRecordOutputs[] output;
+
+        public bool Enabled { get; set; }
+        public bool RhOutOfRange { get; set; }
+
+        public DataRecord()
+        {
+            Enabled = false;
+            RhOutOfRange = false;
+
+            dateAndTime = DateTime.Now;
+            dateDayOfWeek = 0;
+            powerOnDelay = 0;
+            day = true;
+            lightDay = false;
+            lightNight = false;
+            alarmCalibrationOutOfDate = false;
+
+
+            output = new DataRecordOutputs[25];
+            for (int i = 0; i < 25; i++)
+            {
+                output[i] = new DataRecordOutputs();
+            }
+
+            measure = new DataRecordMeasure[9];
+            for (int i = 0; i < 9; i++)
+            {
+                measure[i] = new DataRecordMeasure();
+            }
+        }
+        /// <summary>
+        /// Columns must follow the same order and the same Present flags as HeaderString, or rows
+        /// shift against the header. Times and numbers use the current culture. Fields are
+        /// tab-separated, so a decimal comma does not split a column.
+        /// </summary>
+        public string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+
+
+
+            sb.Append(dateAndTime.ToString() + "\t");
+            if (measure[0].Present)
+                sb.Append(measure[0].CurrValue.ToString("F1") + "\t");
+            if (measure[1].Present)
+                sb.Append(measure[1].CurrValue.ToString("F1") + "\t");
+            if (measure[2].Present)
+                sb.Append(measure[2].CurrValue.ToString("F1") + "\t");
+            if (measure[3].Present)
+                sb.Append(measure[3].CurrValue.ToString("F1") + "\t");
+            // pH is written with two decimals, the other values with one, and mV unformatted.
+            if (measure[4].Present)
+                sb.Append(measure[4].CurrValue.ToString("F2") + "\t");
+            if (measure[5].Present)
+                sb.Append(measure[5].CurrValue.ToString("F2") + "\t");
+            if (measure[6].Present)
+                sb.Append(measure[6].CurrValue.ToString("F1") + "\t");
+            if (measure[7].Present)
+                sb.Append(measure[7].CurrValue.ToString() + "\t");
+
+
+
+            sb.Append(powerOnDelay.ToString() + "\t");
+            sb.Append((day ? "dzień" : "noc") + "\t");
+            sb.Append((lightDay ? "tak" : "nie") + "\t");
+            sb.Append((lightNight ? "tak" : "nie") + "\t");
+
+            for (int i = 0; i < 9; i++)
+            {
+                if (measure[i].Present)
+                {
+                    sb.Append((measure[i].Rise ? "tak" : "nie") + "\t");
+                    sb.Append((measure[i].Lower ? "tak" : "nie") + "\t");
+                    sb.Append((measure[i].AlarmHigh ? "tak" : "nie") + "\t");
+                    sb.Append((measure[i].AlarmLow ? "tak" : "nie") + "\t");
+                    // Only the pH slots 4 and 5 get the extra calibration column.
+                    if ((i == 4) || (i == 5))
+                    {
+                        sb.Append((alarmCalibrationOutOfDate ? "tak" : "nie") + "\t");
+                    }
+                }
+            }
+
+            for (int i = 0; i < 25; i++)
+            {
+                if (output[i].Present)
+                {
+                    var tempString = (output[i].On ? "Wł" : "Wył") + "\t";
+                    sb.Append(tempString);
+                }
+            }
+
+            sb.AppendLine();
+            return sb.ToString();
+        }
+
+        public string HeaderString
+        {
+            get
+            {
+                StringBuilder headerSb = new StringBuilder();
+
+                headerSb.Append("Data i czas" + "\t");
+
+                if (measure[0].Present)
+                    headerSb.Append("T1" + "\t");
+                if (measure[1].Present)
+                    headerSb.Append("T2" + "\t");
+                if (measure[2].Present)
+                    headerSb.Append("T3" + "\t");
+                if (measure[3].Present)
+                    headerSb.Append("T4" + "\t");
+                if (measure[4].Present)
+                    headerSb.Append("pH1" + "\t");
+                if (measure[5].Present)
+                    headerSb.Append("pH2" + "\t");
+                if (measure[6].Present)
+                    headerSb.Append("%RH" + "\t");
+                if (measure[7].Present)
+                    headerSb.Append("mV" + "\t");
+
+                headerSb.Append("Opóźnienie włączenia lamp" + "\t");
+                headerSb.Append("Dzień" + "\t");
+                headerSb.Append("Oświetlenie dzienne" + "\t");
+                headerSb.Append("Oświetlenie nocne" + "\t");
+
+
+                for (int i = 1; i <= 4; i++)
+                {
+                    if (measure[i - 1].Present)
+                    {
+                        headerSb.Append("Grzanie " + i.ToString() + "\t");
+                        headerSb.Append("Chłodzenie " + i.ToString() + "\t");
+                        headerSb.Append("Temp. " + i.ToString() + " za wysoka" + "\t");
+                        headerSb.Append("Temp. " + i.ToString() + " za niska" + "\t");
+                    }
+                }
+
+                for (int i = 1; i <= 2; i++)
+                {
+                    if (measure[i + 3].Present)
+                    {
+                        headerSb.Append("Ponoszenie pH " + i.ToString() + "\t");
+                        headerSb.Append("Obniżanie pH " + i.ToString() + "\t");
+                        headerSb.Append("pH " + i.ToString() + " za wysokie" + "\t");
+                        headerSb.Append("pH " + i.ToString() + " za niskie" + "\t");
+                        headerSb.Append("kalibracja aktualna" + "\t");
+                    }
+                }
+
+                if (measure[6].Present)
+                {
+                    headerSb.Append("Nawilżanie" + "\t");
+                    headerSb.Append("Osuszanie" + "\t");
+                    headerSb.Append("Wilgotność za wysoka" + "\t");
+                    headerSb.Append("Wilgotność za niska" + "\t");
+                }
+
+                if (measure[7].Present)
+                {
+                    headerSb.Append("Podnieś redox" + "\t");
+                    headerSb.Append("Obniż redox" + "\t");
+                    headerSb.Append("Redox za wysoki" + "\t");
+                    headerSb.Append("Redox za niski" + "\t");
+                }
+
+                // The letter advances for absent outputs too, so output i always keeps the letter
+                // 'A' + i, from A to Y.
+                char outChar = 'A';
+
+                for (int i = 0; i < 25; i++)
+                {
+                    if (output[i].Present)
+                    {
+                        var tempString = "Wyjście " + outChar + "\t";
+                        headerSb.Append(tempString);
+                    }
+                    outChar++;
+                }
+
+                headerSb.AppendLine();
+                return headerSb.ToString();
+            }
+        }
+    }
+
+    static class Program
+    {
+        /// <summary>
+        /// Main entry point of the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Controller());
+        }
+    }
+}

@@ -6,7 +6,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
-using Elletec.phSensorsList;
 
 namespace ELLETEC
 {

@@ -517,6 +517,41 @@ namespace ELLETEC
                 comm.Disconnect();
         }
         
+        /// <summary>
+        /// Łączy z portem lub urządzeniem USB wpisanym lub wybranym w polu połączenie
+        /// </summary>
+        private void Połącz()
+        {
+            string msg;
+            comm.Connect(połączenie.Text, out msg);
+            toolStripStatusLabel1.Text = msg;
+            if (Connected)
+                WczytajSterownik();
+        }
+
+        /// <summary>
+        /// Po połączeniu: opis sterownika według jego wersji i konfiguracja sprzętu
+        /// </summary>
+        private void WczytajSterownik()
+        {
+            string version = comm.SendCommand("v\n").Trim();
+            toolStripStatusLabel1.Text = "Połączono " + comm.DevicePortName + ": " + version;
+            if (System.IO.File.Exists(version + ".xml"))
+                ReadConfigFile(version);
+            map.ReadHwConf(comm);
+        }
+
+        /// <summary>
+        /// Czy pora dnia value leży między from i to, licząc naprzód przez północ (końce włącznie)
+        /// </summary>
+        private bool IsInRange(DateTime from, DateTime to, DateTime value)
+        {
+            TimeSpan f = from.TimeOfDay, t = to.TimeOfDay, v = value.TimeOfDay;
+            if (f <= t)
+                return f <= v && v <= t;
+            return v >= f || v <= t;
+        }
+
         // zapis mapy pamięci do pliku XML
         private void button1_Click(object sender, EventArgs e)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -348,6 +349,51 @@ namespace ELLETEC
         private bool _log;
         private TimeSpan _interval;
         private RefreshData g;
+        private bool _firstFill;
+        private Label[] outInd;
+        private StringBuilder _alarmy;
+
+        /// <summary>
+        /// Stan połączenia ze sterownikiem
+        /// </summary>
+        private bool Connected
+        {
+            get { return comm.Connected; }
+        }
+
+        public Controller()
+        {
+            InitializeComponent();
+
+            comm = new Communication(this);
+            map = new ControllerMemoryMap();
+            _measure = new DataRecord();
+            _settings = new Settings();
+            _alarmy = new StringBuilder();
+            outInd = new Label[] { label_a, label_b, label_c, label_d, label_e, label_f, label_g, label_h, label_i,
+                label_j, label_k, label_l, label_m, label_n, label_o, label_p, label_q, label_r, label_s, label_t,
+                label_u, label_v, label_w, label_x, label_y };
+
+            // zapisane opcje
+            auto_połącz.Checked = Properties.Settings.Default.auto_connect;
+            wznów.Checked = Properties.Settings.Default.auto_reconnect;
+            logging_interval.Value = Properties.Settings.Default.logging_interval;
+            logging_interval_unit.Text = Properties.Settings.Default.logging_unit;
+            logger_file_name_auto.Checked = Properties.Settings.Default.logging_auto_name;
+            GenerateLogFileName();
+            EnableLogging.Checked = Properties.Settings.Default.logging;
+            Logger.Enabled = EnableLogging.Checked;
+            _interval = GetInterval();
+
+            połączenie.Items.AddRange(comm.GetAvailableDevicePorts().ToArray());
+
+            if (auto_połącz.Checked && comm.SearchController())
+            {
+                połączenie.Text = comm.DevicePortName;
+                WczytajSterownik();
+                połącz.Text = "Rozłącz";
+            }
+        }
 
         /// <summary>
         /// Called with disposing true from Dispose() and with false from the finalizer. Only the

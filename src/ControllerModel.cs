@@ -234,5 +234,13 @@ namespace ELLETEC
         nd
     }
 
+    /// <summary>
+    /// Wyjścia A..Y, A = 0, w kolejności HwConf.Outputs
+    /// </summary>
+    public enum OutputTag
+    {
+        A = 0, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y
+    }
+
     public delegate void RefreshData(object sender, EventArgs e);
 }

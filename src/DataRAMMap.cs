@@ -158,4 +158,18 @@ namespace ELLETEC
             return false;
         }
     }
+
+    /// <summary>
+    /// Adresy rejestrów zegara (BCD) w pamięci I2C sterownika
+    /// </summary>
+    public class DataI2CMap
+    {
+        public int timeSecBCD = 0x00;
+        public int timeMinBCD = 0x01;
+        public int timeHrBCD = 0x02;
+        public int dateDayOfWeek = 0x03;
+        public int dateDayBCD = 0x04;
+        public int dateMonthBCD = 0x05;
+        public int dateYearBCD = 0x06;
+    }
 }

@@ -712,8 +712,8 @@ namespace ELLETEC
             }
             RequestToWrite = true;
             // The byte order is swapped to match the little-endian layout ReadRAMInt expects.
-            // 0x1234 is sent as "3412".
-            string hex = value.ToString("X4");
+            // 0x1234 is sent as "3412", and -2 as its 16-bit two's complement "FEFF".
+            string hex = (value & 0xFFFF).ToString("X4");
             string comlin = "w1" + address.ToString("X3") + "=" + hex.Substring(2, 2) + hex.Substring(0, 2) + "\n";
             string data = SendCommand(comlin);
             

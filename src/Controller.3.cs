@@ -719,7 +719,7 @@ namespace ELLETEC
                 // Transition time is stored as total seconds: 2 min 30 s becomes 150.
                 tm = Decimal.ToInt32(przejście.Value.Minute) * 60 +
                      Decimal.ToInt32(przejście.Value.Second);
-                comm.WriteToRAM(
+                comm.WriteToRAMInt(
                     map.RAM.DimOutputs.GetAddrTransTime(_settings.outputs.DimOutNo),
                     tm);
             }

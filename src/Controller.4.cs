@@ -232,6 +232,225 @@ namespace ELLETEC
             RefreshTab();
         }
 
+        /// <summary>
+        /// Co sekundę: odczyt w tle, gdy połączono; inaczej stan rozłączenia i, z opcją wznów,
+        /// ponowne połączenie. Wiersz rejestratora raz na _interval.
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            if (Connected)
+            {
+                if (!backgroundWorker1.IsBusy)
+                {
+                    _log = EnableLogging.Checked && DateTime.Now - _lastLog >= _interval;
+                    if (_log)
+                        _lastLog = DateTime.Now;
+                    backgroundWorker1.RunWorkerAsync();
+                }
+            }
+            else
+            {
+                if (połącz.Text != "Połącz")
+                {
+                    comm.Disconnect();
+                    połącz.Text = "Połącz";
+                    toolStripStatusLabel1.Text = "Rozłączono " + połączenie.Text;
+                }
+                if (wznów.Checked && połączenie.Text != string.Empty)
+                {
+                    Połącz();
+                    if (Connected)
+                        połącz.Text = "Rozłącz";
+                }
+            }
+        }
+
+        /// <summary>
+        /// Odczyt ze sterownika tego, co pokazuje wybrana zakładka (bez dotykania kontrolek)
+        /// </summary>
+        void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+        {
+            comm.DeviceBusy = true;
+            try
+            {
+                DateTime now = ReadDateAndTime();
+                if (_measure.Enabled || _log)
+                    ReadMeasure(now);
+                if (_settings.light.Enabled)
+                    ReadLight();
+                if (_settings.temperature.Enabled)
+                    ReadTemperature();
+                if (_settings.ph.Enabled)
+                    ReadPh(now);
+                if (_settings.rh.Enabled)
+                    ReadRh();
+                if (_settings.outputs.Enabled)
+                    RefreshOutputScratchPad();
+                if (_settings.settings.Enabled)
+                {
+                    _settings.settings.DateAndTime = now;
+                    _settings.settings.LcdBacklight = comm.ReadRAM(map.RAM.lcdBri);
+                    _settings.settings.LcdBacklightNight = comm.ReadRAM(map.RAM.lcdBriNight);
+                    int tds = comm.ReadRAM(map.RAM.timeDaylightSave);
+                    _settings.settings.DaylightSavingTimeEnabled = (tds & 0x01) != 0;
+                    _settings.settings.DaylightSavingTime = (tds & 0x02) != 0;
+                    _settings.settings.SoundAlarmEnabled = (tds & 0x08) != 0;
+                }
+            }
+            catch (IOException)
+            {
+                // port zniknął (np. odłączony kabel)
+                comm.Disconnect();
+            }
+            finally
+            {
+                comm.DeviceBusy = false;
+            }
+        }
+
+        private DateTime ReadDateAndTime()
+        {
+            DateTime date;
+            comm.ReadRAMDate(map.RAM.dateYear, out date);
+            return date.Date + new TimeSpan(comm.ReadRAM(map.RAM.timeHour), comm.ReadRAM(map.RAM.timeMin), comm.ReadRAM(map.RAM.timeSec));
+        }
+
+        private static readonly decimal[] MeasureUnit = { 0.1m, 0.1m, 0.1m, 0.1m, 0.01m, 0.01m, 1m, 1m };
+
+        private void ReadMeasure(DateTime now)
+        {
+            _measure.dateAndTime = now;
+            _measure.dateDayOfWeek = comm.ReadRAM(map.RAM.dateDayOfWeek);
+            for (int i = 0; i < MeasureUnit.Length; i++)
+            {
+                // bit 0 obecny, 1 wzrost, 2 spadek, 3 alarm wysoki, 4 alarm niski
+                int flags = comm.ReadRAM(map.RAM.Measures.GetAddrFlags(i));
+                DataRecordMeasure m = _measure.measure[i];
+                m.Present = (flags & 0x01) != 0;
+                m.Rise = (flags & 0x02) != 0;
+                m.Lower = (flags & 0x04) != 0;
+                m.AlarmHigh = (flags & 0x08) != 0;
+                m.AlarmLow = (flags & 0x10) != 0;
+                if (m.Present)
+                    m.CurrValue = comm.ReadRAMInt(map.RAM.Measures.GetAddrMeasured(i)) * MeasureUnit[i];
+            }
+            for (int i = 0; i < _measure.output.Length; i++)
+            {
+                Output hw = map.HwConf.Outputs[i];
+                DataRecordOutputs o = _measure.output[i];
+                o.Present = hw.Present;
+                o.Dimmable = hw.Present && hw.Dimmable;
+                if (o.Present)
+                    o.On = (comm.ReadRAM(map.RAM.Outputs.GetAddrType(i)) & 0x01) != 0;
+                if (o.Dimmable)
+                    o.Percent = comm.ReadRAM(map.RAM.DimOutputs.GetAddrLevel(hw.DimIndex));
+            }
+            // bit 0 dzień, 1 oświetlenie dzienne, 2 oświetlenie nocne
+            int reg = comm.ReadRAM(map.RAM.flagReg);
+            _measure.day = (reg & 0x01) != 0;
+            _measure.lightDay = (reg & 0x02) != 0;
+            _measure.lightNight = (reg & 0x04) != 0;
+            _measure.powerOnDelay = comm.ReadRAM(map.RAM.hqiTimerMin);
+            DateTime calDate;
+            _measure.alarmCalibrationOutOfDate = (_measure.measure[4].Present && CalibrationOutOfDate(0, now, out calDate))
+                || (_measure.measure[5].Present && CalibrationOutOfDate(1, now, out calDate));
+        }
+
+        /// <summary>
+        /// Data kalibracji pH czujnika (od 0) plus miesiące przypomnienia minęły według daty sterownika
+        /// </summary>
+        private bool CalibrationOutOfDate(int sensor, DateTime now, out DateTime date)
+        {
+            comm.ReadRAMDate(map.RAM.phSettings.GetAddrCalibDate(sensor), out date);
+            return date.AddMonths(comm.ReadRAM(map.RAM.phSettings.GetAddrReminder(sensor))) < now;
+        }
+
+        private void ReadLight()
+        {
+            DateTime t;
+            if (comm.ReadRAMTime2(map.RAM.sunrise, out t)) _settings.light.Sunrise = t;
+            if (comm.ReadRAMTime2(map.RAM.sunset, out t)) _settings.light.Sunset = t;
+            if (comm.ReadRAMTime2(map.RAM.dayBreakStart, out t)) _settings.light.DayBreakStart = t;
+            if (comm.ReadRAMTime2(map.RAM.dayBreakEnd, out t)) _settings.light.DayBreakEnd = t;
+            if (comm.ReadRAMTime2(map.RAM.nightBreakStart, out t)) _settings.light.NightBreakStart = t;
+            if (comm.ReadRAMTime2(map.RAM.nightBreakEnd, out t)) _settings.light.NightBreakEnd = t;
+            _settings.light.PowerOnDelayMinutes = comm.ReadRAM(map.RAM.lightDelayMin);
+            int hours = comm.ReadRAM(map.RAM.lightWorkHrH) * 256 + comm.ReadRAM(map.RAM.lightWorkHrL);
+            _settings.light.LightWorkTime = new TimeSpan(hours, comm.ReadRAM(map.RAM.lightWorkMin), 0);
+        }
+
+        private void ReadTemperature()
+        {
+            int n = _settings.temperature.SensorNumber - 1;
+            Meas m = map.RAM.Measures;
+            _settings.temperature.MinDay = comm.ReadRAMInt(m.GetAddrDayLow(n)) * 0.1m;
+            _settings.temperature.MinNight = comm.ReadRAMInt(m.GetAddrNightLow(n)) * 0.1m;
+            _settings.temperature.MaxDay = comm.ReadRAMInt(m.GetAddrDayHigh(n)) * 0.1m;
+            _settings.temperature.MaxNight = comm.ReadRAMInt(m.GetAddrNightHigh(n)) * 0.1m;
+            _settings.temperature.AlarmHigh = comm.ReadRAMInt(m.GetAddrAlarmHigh(n)) * 0.1m;
+            _settings.temperature.AlarmLow = comm.ReadRAMInt(m.GetAddrAlarmLow(n)) * 0.1m;
+            _settings.temperature.Hysteresis = comm.ReadRAM(m.GetAddrHysteresis(n)) * 0.1m;
+            _settings.temperature.Calibration = (sbyte)comm.ReadRAM(map.RAM.tempSettings.GetAddrCalib(n));
+        }
+
+        private void ReadPh(DateTime now)
+        {
+            SettingTabPh ph = _settings.ph;
+            int n = ph.SensorNumber - 1, slot = ph.SensorNumber + 3;
+            Meas m = map.RAM.Measures;
+            PhSettings p = map.RAM.phSettings;
+            ph.MaxDay = comm.ReadRAMInt(m.GetAddrDayHigh(slot)) * 0.01m;
+            ph.MinDay = comm.ReadRAMInt(m.GetAddrDayLow(slot)) * 0.01m;
+            ph.MaxNight = comm.ReadRAMInt(m.GetAddrNightHigh(slot)) * 0.01m;
+            ph.MinNight = comm.ReadRAMInt(m.GetAddrNightLow(slot)) * 0.01m;
+            ph.AlarmHigh = comm.ReadRAMInt(m.GetAddrAlarmHigh(slot)) * 0.01m;
+            ph.AlarmLow = comm.ReadRAMInt(m.GetAddrAlarmLow(slot)) * 0.01m;
+            ph.Hysteresis = comm.ReadRAM(m.GetAddrHysteresis(slot)) * 0.01m;
+            ph.CurrentPh = comm.ReadRAMInt(m.GetAddrMeasured(slot)) * 0.01m;
+            ph.Calibration7 = comm.ReadRAMInt(p.GetAddrCalib7(n));
+            ph.Calibration49 = comm.ReadRAMInt(p.GetAddrCalib49(n));
+            // jak zapisują kal_ph7_Click, kal_ph4_Click i ph9_CheckedChanged
+            int flags = comm.ReadRAM(p.GetAddrCalibFlags(n));
+            ph.CalibrationPh7Done = (flags & 0x01) != 0;
+            ph.CalibrationPh49Done = (flags & 0x02) != 0;
+            ph.Calibration9 = (flags & 0x04) != 0;
+            DateTime date;
+            ph.CalibrationOutOfDate = CalibrationOutOfDate(n, now, out date);
+            ph.CalibrationDate = date;
+            ph.CalibrationPeriodMonths = comm.ReadRAM(p.GetAddrReminder(n));
+            ph.Adc0 = comm.ReadRAMInt(p.GetAddrElZero(n));
+            ph.AdcValue = comm.ReadRAMInt(n == 0 ? map.RAM.adc1 : map.RAM.adc2);
+            // reguły KalObliczZapiszWspPh
+            ph.Cal7Fail = Math.Abs(ph.Adc0 - ph.Calibration7) >= 73;
+            uint slope = comm.ReadRAMUInt(p.GetAddrSlope(n));
+            ph.SlopeFail = slope >= 22240;
+            // nachylenie w % idealnego 4096 * 1200 / 442
+            ph.PhCoefficient = slope > 0 ? 4096m * 1200 / 442 / slope * 100 : 0;
+        }
+
+        private void ReadRh()
+        {
+            Meas m = map.RAM.Measures;
+            _settings.rh.MaxDay = comm.ReadRAMInt(m.GetAddrDayHigh(6));
+            _settings.rh.MaxNight = comm.ReadRAMInt(m.GetAddrNightHigh(6));
+            _settings.rh.MinDay = comm.ReadRAMInt(m.GetAddrDayLow(6));
+            _settings.rh.MinNight = comm.ReadRAMInt(m.GetAddrNightLow(6));
+            _settings.rh.AlarmHigh = comm.ReadRAMInt(m.GetAddrAlarmHigh(6));
+            _settings.rh.AlarmLow = comm.ReadRAMInt(m.GetAddrAlarmLow(6));
+            _settings.rh.Hysteresis = comm.ReadRAM(m.GetAddrHysteresis(6));
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if ((uint)m.Msg == WM_DEVICECHANGE)
+            {
+                uint ev = (uint)m.WParam.ToInt64();
+                if (ev == DBT_DEVICEARRIVAL || ev == DBT_DEVICEREMOVECOMPLETE || ev == DBT_DEVNODES_CHANGED)
+                    comm.UpdateUsbDevicesState(wznów.Checked);
+            }
+        }
+
         private void alarm_dźwięk_CheckedChanged(object sender, EventArgs e)
         {
             if (!_firstFill && Connected)

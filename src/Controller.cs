@@ -348,6 +348,7 @@ namespace ELLETEC
         private string[] _plikHex;
         private bool _log;
         private TimeSpan _interval;
+        private DateTime _lastLog;
         private RefreshData g;
         private bool _firstFill;
         private Label[] outInd;

@@ -503,6 +503,16 @@ namespace ELLETEC
 
         private void aktualizacja_programuj_Click(object sender, EventArgs e)
         {
+            string msg;
+            if (!Connected)
+                msg = "Sterownik niepodłączony";
+            else
+            {
+                comm.FirmwareUpdateByCom(_plikHex ?? new string[0], out msg);
+                if (msg == string.Empty)
+                    msg = "Program wysłany do sterownika";
+            }
+            label_programuj.Text = msg;
         }
 
         private void numericUpDown1_ValueChanged(object sender, EventArgs e)

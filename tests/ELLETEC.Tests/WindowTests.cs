@@ -185,10 +185,10 @@ namespace ELLETEC.Tests
                 // night break end may pass midnight: 23:00 .. 07:30
                 w.Do(() => P("kon_prz_noc").Value = Time(6, 0));
                 Assert.Equal("0600", w.Ram(0xA6, 2));
-                // a day break starting after its end is refused and reloaded
-                w.Do(() => P("pocz_prz_dz").Value = Time(14, 0));
-                Assert.Equal("0C00", w.Ram(0xA0, 2));
-                Assert.Equal(Time(12, 0), w.Do(() => P("pocz_prz_dz").Value));
+                // a sunrise after the day break start is refused and reloaded
+                w.Do(() => P("swit").Value = Time(14, 0));
+                Assert.Equal("071E", w.Ram(0x5C, 2));
+                Assert.Equal(Time(7, 30), w.Do(() => P("swit").Value));
 
                 w.Do(() => w.Get<TabControl>("Sterownik").SelectedTab = w.Get<TabPage>("Pomiar"));
                 Assert.Contains("cl", dev.Log.Split('\n'));
@@ -302,8 +302,9 @@ namespace ELLETEC.Tests
                 Assert.Equal("100E00", w.Ram(0x800 + 512 + 15, 3));
                 w.Do(() => w.Get<DateTimePicker>("dobowe1_od").Value = Time(6, 15, 30));
                 Assert.Equal("060F1E", w.Ram(0x800 + 25 + 15, 3));
-                w.Do(() => w.Get<DateTimePicker>("przejście").Value = Time(0, 2, 30));
-                Assert.Equal("9600", w.Ram(0x704, 2));
+                // two bytes: 5 min = 300 s
+                w.Do(() => w.Get<DateTimePicker>("przejście").Value = Time(0, 5, 0));
+                Assert.Equal("2C01", w.Ram(0x704, 2));
                 w.Do(() => w.Get<ComboBox>("TypLampy").SelectedIndex = 1);
                 Assert.Equal("B3", w.Ram(0x805));
             }

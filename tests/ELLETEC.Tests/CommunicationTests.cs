@@ -96,6 +96,7 @@ namespace ELLETEC.Tests
                 Communication comm = Open(dev);
                 Assert.Equal(0, comm.ReadRAMLong(0xFFF));
                 Assert.False(comm.Connected);
+                StandIn.Until(() => CountOf(dev.Log, "r3FFF") >= 4);
                 Assert.Equal(4, CountOf(dev.Log, "r3FFF"));
                 // once lost, nothing more is sent
                 Assert.Equal(0, comm.ReadRAM(0x100));

@@ -52,6 +52,16 @@ namespace ELLETEC.Tests
             get { lock (_log) return _log.ToString(); }
         }
 
+        /// <summary>
+        /// Waits at most five seconds for cond: the stand-in logs a command, and writes a
+        /// programming line, a moment after the program has its answer.
+        /// </summary>
+        public static void Until(Func<bool> cond)
+        {
+            for (int i = 0; i < 100 && !cond(); i++)
+                Thread.Sleep(50);
+        }
+
         public void Dispose()
         {
             try { _socat.Kill(); _socat.WaitForExit(5000); } catch (InvalidOperationException) { }

@@ -191,6 +191,7 @@ namespace ELLETEC.Tests
                 Assert.Equal(Time(7, 30), w.Do(() => P("swit").Value));
 
                 w.Do(() => w.Get<TabControl>("Sterownik").SelectedTab = w.Get<TabPage>("Pomiar"));
+                StandIn.Until(() => dev.Log.Split('\n').Contains("cl"));
                 Assert.Contains("cl", dev.Log.Split('\n'));
             }
         }
@@ -328,6 +329,7 @@ namespace ELLETEC.Tests
                 });
 
                 w.Do(() => N("godzina").Value = 15m);
+                StandIn.Until(() => dev.Log.Replace("\r", "").EndsWith("wt002=15\ncd\ncl\n"));
                 Assert.EndsWith("wt002=15\ncd\ncl\n", dev.Log.Replace("\r", ""));
                 Assert.Equal("15", w.Ram(2, kind: "rt"));
                 w.Do(() => w.Get<DateTimePicker>("data").Value = new DateTime(2027, 1, 2));
@@ -357,6 +359,7 @@ namespace ELLETEC.Tests
                 w.Do(() => w.Get<Button>("aktualizacja_programuj").PerformClick());
                 Assert.Equal("Program wysłany do sterownika", w.Do(() => w.Get<Label>("label_programuj").Text));
                 // count, then address, command and data encoded (nibbles swapped, xor 0x3C), checksum plain
+                StandIn.Until(() => File.Exists(dev.ProgLog) && File.ReadAllLines(dev.ProgLog).Length >= 2);
                 Assert.Equal(new[] { ":013C3D2C3ECE", ":022C3C3C010247" }, File.ReadAllLines(dev.ProgLog));
             }
             using (var dev = new StandIn(Image.Base()))

@@ -257,7 +257,7 @@ namespace ELLETEC
                 {
                     string folderName = Path.GetDirectoryName(logging_file_name.Text);
                     
-                    if (!Directory.Exists(folderName))
+                    if (!string.IsNullOrEmpty(folderName) && !Directory.Exists(folderName))
                         Directory.CreateDirectory(folderName);
 
                     if (!File.Exists(logging_file_name.Text))

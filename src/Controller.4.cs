@@ -604,7 +604,7 @@ namespace ELLETEC
             currentDateTime = currentDateTime.Replace(":", "-");
 
             // This is a relative path, so the file goes under logs in the working directory.
-            autoFileName = @"logs\" + połączenie.Text + "_" + currentDateTime + ".csv";
+            autoFileName = "logs" + Path.DirectorySeparatorChar + połączenie.Text + "_" + currentDateTime + ".csv";
 
             if (logger_file_name_auto.Checked)
             {

@@ -378,42 +378,67 @@ namespace ELLETEC.Tests
         [Fact]
         public void LoggerWritesTheHeaderOnceAndARowPerInterval()
         {
-            string file = Path.Combine(Path.GetTempPath(), "elletec-log-" + Guid.NewGuid() + ".csv");
             using (var dev = new StandIn(Image.Base()))
             using (var w = new Window())
             {
                 w.Connect(dev.Port);
+                Func<string, CheckBox> C = n => w.Get<CheckBox>(n);
                 try
                 {
                     w.Do(() =>
                     {
-                        w.Get<CheckBox>("logger_file_name_auto").Checked = false;
-                        w.Get<TextBox>("logging_file_name").Text = file;
                         w.Get<NumericUpDown>("logging_interval").Value = 2;
                         w.Get<ComboBox>("logging_interval_unit").SelectedItem = "s";
-                        w.Get<CheckBox>("EnableLogging").Checked = true;
+                        C("logger_file_name_auto").Checked = false;
                     });
-                    System.Threading.Thread.Sleep(5500);
+                    // unticked: the default name, in the working directory, or a chosen one;
+                    // ticked: a name under logs in the working directory
+                    File.Delete("elletec_log.csv");
+                    Assert.Equal(Path.GetFullPath("elletec_log.csv"), Logged(w, () => { }));
+                    string chosen = Path.Combine(Path.GetTempPath(), "elletec-log-" + Guid.NewGuid() + ".csv");
+                    Assert.Equal(chosen, Logged(w, () => w.Get<TextBox>("logging_file_name").Text = chosen));
+                    Assert.StartsWith(Path.GetFullPath("logs") + Path.DirectorySeparatorChar, Logged(w, () => C("logger_file_name_auto").Checked = true));
                 }
                 finally
                 {
                     w.Do(() =>
                     {
-                        w.Get<CheckBox>("EnableLogging").Checked = false;
-                        w.Get<CheckBox>("logger_file_name_auto").Checked = true;
+                        C("EnableLogging").Checked = false;
+                        C("logger_file_name_auto").Checked = true;
                         w.Get<ComboBox>("logging_interval_unit").SelectedItem = "min";
                         w.Get<NumericUpDown>("logging_interval").Value = 1;
                     });
                 }
             }
+        }
+
+        /// <summary>
+        /// Turns logging on after name has set the file name, waits for two rows, turns it off,
+        /// checks the file (the header once, the rows an interval of 2 s apart and as wide as the
+        /// header), deletes it and returns its full path.
+        /// </summary>
+        private static string Logged(Window w, Action name)
+        {
+            string file = null;
+            DateTime start = DateTime.Now;
+            w.Do(() =>
+            {
+                name();
+                w.Get<CheckBox>("EnableLogging").Checked = true;
+                file = Path.GetFullPath(w.Get<TextBox>("logging_file_name").Text);
+            });
+            w.WaitFor(() => File.Exists(file) && File.ReadAllLines(file).Length >= 3, "two rows in " + file);
+            Assert.True(DateTime.Now - start >= TimeSpan.FromSeconds(2), "rows less than 2 s apart");
+            w.Do(() => w.Get<CheckBox>("EnableLogging").Checked = false);
+            w.Settle();
             string[] lines = File.ReadAllLines(file);
             File.Delete(file);
             Assert.StartsWith("Data i czas\tT1\tT2\tpH1\t%RH\t", lines[0]);
             Assert.Equal(1, lines.Count(l => l.StartsWith("Data i czas")));
-            Assert.InRange(lines.Length - 1, 2, 3);
             int columns = lines[0].Split('\t').Length;
             Assert.All(lines.Skip(1), l => Assert.Equal(columns, l.Split('\t').Length));
             Assert.Contains("\t" + 25.3m.ToString("F1") + "\t", lines[1]);
+            return file;
         }
     }
 }

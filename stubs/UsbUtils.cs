@@ -1,11 +1,15 @@
 // Stand-in for the USB HID link of the SA-03 (it needs Windows' HID driver and the device), compiled
 // into the program. The attached USB devices are the path(s) in the environment variable ELLETEC_USB
 // (separated by the system's path separator), each a pty of a controller stand-in; with no such
-// variable no USB device is attached.
+// variable no USB device is attached. It also stands in for the driver's notification: about once a
+// second it looks at those paths and, when one appears or disappears, hands the form it was given
+// WM_DEVICECHANGE with DBT_DEVICEARRIVAL or DBT_DEVICEREMOVECOMPLETE through the form's own WndProc,
+// as Windows does (with no form it watches nothing).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace ELLETEC
@@ -13,10 +17,21 @@ namespace ELLETEC
     public class UsbUtils
     {
         private SerialPort _port;
+        private readonly Form _form;
+        private List<string> _attached;
 
         public UsbUtils(Form form)
         {
             DevicePaths = new List<string>();
+            _form = form;
+            _attached = Attached();
+            if (form != null)
+            {
+                Timer watch = new Timer { Interval = 1000 };
+                watch.Tick += Watch;
+                form.Disposed += (s, e) => watch.Dispose();
+                watch.Start();
+            }
         }
 
         public List<string> DevicePaths { get; private set; }
@@ -30,12 +45,7 @@ namespace ELLETEC
         /// </summary>
         public bool CheckIfPresentAndGetUSBDevicePath(string path)
         {
-            DevicePaths.Clear();
-            string list = Environment.GetEnvironmentVariable("ELLETEC_USB");
-            if (!string.IsNullOrEmpty(list))
-                foreach (string p in list.Split(Path.PathSeparator))
-                    if (p.Length > 0 && File.Exists(p))
-                        DevicePaths.Add(p);
+            DevicePaths = Attached();
             if (path == null)
             {
                 if (DevicePaths.Count > 0 && DevicePath == null)
@@ -81,6 +91,35 @@ namespace ELLETEC
                 Close();
                 return "err";
             }
+        }
+
+        private static List<string> Attached()
+        {
+            List<string> paths = new List<string>();
+            string list = Environment.GetEnvironmentVariable("ELLETEC_USB");
+            if (!string.IsNullOrEmpty(list))
+                foreach (string p in list.Split(Path.PathSeparator))
+                    if (p.Length > 0 && File.Exists(p))
+                        paths.Add(p);
+            return paths;
+        }
+
+        private void Watch(object sender, EventArgs e)
+        {
+            List<string> now = Attached();
+            bool arrived = now.Exists(p => !_attached.Contains(p));
+            bool removed = _attached.Exists(p => !now.Contains(p));
+            _attached = now;
+            if (arrived)
+                Notify(0x8000);     // DBT_DEVICEARRIVAL
+            if (removed)
+                Notify(0x8004);     // DBT_DEVICEREMOVECOMPLETE
+        }
+
+        private void Notify(int ev)
+        {
+            object[] args = { Message.Create(_form.Handle, 0x0219, new IntPtr(ev), IntPtr.Zero) };   // WM_DEVICECHANGE
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, args);
         }
 
         private bool Open()

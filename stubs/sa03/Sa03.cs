@@ -22,6 +22,9 @@
 //   wNAAA=HH...      writes the bytes given (any count) from AAA        -> ok
 //   rtAAA            one byte of I2C memory
 //   wtAAA=HH         writes one byte of I2C memory                      -> ok
+//                    A clock register (000 seconds, minutes, hours, weekday, day, month, 006 year,
+//                    BCD) is also stored as a binary number at its RAM address (040, 03E, 03F,
+//                    169, 16C, 16B, 16A), as the firmware keeps those RAM fields from its clock.
 //   cd, cl           -> ok
 //   prog             -> PROG, then programming mode: the stand-in sends XON (0x11) and reads one
 //                    line ':' nn AAAA CC DD.. SS (count, address, command, nn data bytes, checksum,
@@ -45,6 +48,7 @@ namespace Sa03
 
         static readonly byte[] ram = new byte[RamSize];
         static readonly byte[] i2c = new byte[I2cSize];
+        static readonly int[] clockRam = { 0x40, 0x3E, 0x3F, 0x169, 0x16C, 0x16B, 0x16A };
         static string version = "SA-03 ver. 1.50";
         static string serial = "0001";
         static string progLog;
@@ -136,6 +140,8 @@ namespace Sa03
                 {
                     if (data.Length != 1 || addr >= I2cSize) return Err;
                     i2c[addr] = data[0];
+                    if (addr < clockRam.Length)
+                        ram[clockRam[addr]] = (byte)(data[0] / 16 * 10 + data[0] % 16);
                     return "ok";
                 }
                 int n = line[1] - '0';

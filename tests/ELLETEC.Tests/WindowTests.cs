@@ -91,11 +91,10 @@ namespace ELLETEC.Tests
                         Assert.Equal(6, w.Get<ControllerMemoryMap>("map").modes.Count);
                         w.WaitFor(() => w.Get<Label>("temp1").Text == 25.3m.ToString("F1") + "°C", "T1 over USB");
 
+                        // the device's removal reaches WndProc as WM_DEVICECHANGE
                         Environment.SetEnvironmentVariable("ELLETEC_USB", null);
+                        w.WaitFor(() => !w.Get<Communication>("comm").Connected, "removal");
                         w.Settle();
-                        MethodInfo wndProc = typeof(Controller).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-                        w.Do(() => wndProc.Invoke(w.Form, new object[] { Message.Create(w.Form.Handle, 0x0219, new IntPtr(0x8004), IntPtr.Zero) }));
-                        Assert.False(w.Do(() => w.Get<Communication>("comm").Connected));
                     }
                 }
                 finally

@@ -455,7 +455,7 @@ namespace ELLETEC
             this.group_czas.Controls.Add(this.label_pora);
             this.group_czas.Location = new System.Drawing.Point(6, 6);
             this.group_czas.Name = "group_czas";
-            this.group_czas.Size = new System.Drawing.Size(200, 146);
+            this.group_czas.Size = new System.Drawing.Size(200, 170);
             this.group_czas.TabIndex = 0;
             this.group_czas.Text = "Czas";
             // 
@@ -509,9 +509,10 @@ namespace ELLETEC
             this.group_temp.Controls.Add(this.label_t4no);
             this.group_temp.Controls.Add(this.temp4);
             this.group_temp.Controls.Add(this.label_t4);
+            this.group_temp.Controls.Add(this.label_temp_komunikat);
             this.group_temp.Location = new System.Drawing.Point(212, 6);
             this.group_temp.Name = "group_temp";
-            this.group_temp.Size = new System.Drawing.Size(250, 146);
+            this.group_temp.Size = new System.Drawing.Size(250, 170);
             this.group_temp.TabIndex = 1;
             this.group_temp.Text = "Temperatura";
             // 
@@ -627,9 +628,10 @@ namespace ELLETEC
             this.group_ph.Controls.Add(this.label_e2no);
             this.group_ph.Controls.Add(this.elekt2);
             this.group_ph.Controls.Add(this.label_e2);
+            this.group_ph.Controls.Add(this.label_ph_komunikat);
             this.group_ph.Location = new System.Drawing.Point(468, 6);
             this.group_ph.Name = "group_ph";
-            this.group_ph.Size = new System.Drawing.Size(254, 146);
+            this.group_ph.Size = new System.Drawing.Size(254, 170);
             this.group_ph.TabIndex = 2;
             this.group_ph.Text = "Odczyn pH";
             // 
@@ -714,7 +716,7 @@ namespace ELLETEC
             this.group_wyjścia.Controls.Add(this.label_y);
             this.group_wyjścia.Controls.Add(this.label_dzienne);
             this.group_wyjścia.Controls.Add(this.label_nocne);
-            this.group_wyjścia.Location = new System.Drawing.Point(6, 158);
+            this.group_wyjścia.Location = new System.Drawing.Point(6, 182);
             this.group_wyjścia.Name = "group_wyjścia";
             this.group_wyjścia.Size = new System.Drawing.Size(456, 204);
             this.group_wyjścia.TabIndex = 3;
@@ -992,10 +994,8 @@ namespace ELLETEC
             // 
             // alarmy
             // 
-            this.alarmy.Controls.Add(this.label_temp_komunikat);
-            this.alarmy.Controls.Add(this.label_ph_komunikat);
             this.alarmy.Controls.Add(this.label_alarmy);
-            this.alarmy.Location = new System.Drawing.Point(468, 158);
+            this.alarmy.Location = new System.Drawing.Point(468, 182);
             this.alarmy.Name = "alarmy";
             this.alarmy.Size = new System.Drawing.Size(254, 204);
             this.alarmy.TabIndex = 4;
@@ -1004,7 +1004,7 @@ namespace ELLETEC
             // label_temp_komunikat
             // 
             this.label_temp_komunikat.ForeColor = System.Drawing.Color.Red;
-            this.label_temp_komunikat.Location = new System.Drawing.Point(10, 22);
+            this.label_temp_komunikat.Location = new System.Drawing.Point(10, 145);
             this.label_temp_komunikat.Name = "label_temp_komunikat";
             this.label_temp_komunikat.Size = new System.Drawing.Size(234, 16);
             this.label_temp_komunikat.TabIndex = 0;
@@ -1012,7 +1012,7 @@ namespace ELLETEC
             // label_ph_komunikat
             // 
             this.label_ph_komunikat.ForeColor = System.Drawing.Color.Red;
-            this.label_ph_komunikat.Location = new System.Drawing.Point(10, 42);
+            this.label_ph_komunikat.Location = new System.Drawing.Point(10, 85);
             this.label_ph_komunikat.Name = "label_ph_komunikat";
             this.label_ph_komunikat.Size = new System.Drawing.Size(234, 16);
             this.label_ph_komunikat.TabIndex = 1;

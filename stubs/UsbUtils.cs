@@ -111,14 +111,14 @@ namespace ELLETEC
             bool removed = _attached.Exists(p => !now.Contains(p));
             _attached = now;
             if (arrived)
-                Notify(0x8000);     // DBT_DEVICEARRIVAL
+                Notify(Controller.DBT_DEVICEARRIVAL);
             if (removed)
-                Notify(0x8004);     // DBT_DEVICEREMOVECOMPLETE
+                Notify(Controller.DBT_DEVICEREMOVECOMPLETE);
         }
 
-        private void Notify(int ev)
+        private void Notify(uint ev)
         {
-            object[] args = { Message.Create(_form.Handle, 0x0219, new IntPtr(ev), IntPtr.Zero) };   // WM_DEVICECHANGE
+            object[] args = { Message.Create(_form.Handle, (int)Controller.WM_DEVICECHANGE, new IntPtr(ev), IntPtr.Zero) };
             typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, args);
         }
 

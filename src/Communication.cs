@@ -250,6 +250,15 @@ namespace ELLETEC
                             counter += 2;
                         }
                         result = SendChar(toSend, out err);
+                        if (result < 0)
+                            break;
+                    }
+                    // A chunk that failed its echo check or write ends this attempt without
+                    // reading a reply.
+                    if (result < 0)
+                    {
+                        response = "err\r";
+                        continue;
                     }
                 }
                 else// Echo = false;
@@ -751,7 +760,7 @@ namespace ELLETEC
             RequestToWrite = true;
             // Bytes are reversed to little-endian. 0x123456 is sent as "563412".
             string hex = value.ToString("X6");
-            string comlin = "w1" + address.ToString("X3") + "=" + hex.Substring(4, 2) 
+            string comlin = "w2" + address.ToString("X3") + "=" + hex.Substring(4, 2) 
                 + hex.Substring(2, 2) + hex.Substring(0, 2) + "\n";
             string data = SendCommand(comlin);
 
@@ -771,7 +780,7 @@ namespace ELLETEC
             RequestToWrite = true;
             // Bytes are reversed to little-endian. 0x12345678 is sent as "78563412".
             string hex = value.ToString("X8");
-            string comlin = "w1" + address.ToString("X3") + "=" + hex.Substring(6, 2)
+            string comlin = "w3" + address.ToString("X3") + "=" + hex.Substring(6, 2)
                 + hex.Substring(4, 2) + hex.Substring(2, 2) + hex.Substring(0, 2) + "\n";
             string data = SendCommand(comlin);
 
@@ -1248,7 +1257,11 @@ namespace ELLETEC
 
                         if (!WaitForXon(out label_programuj))
                             return;
-                        SendLine(actualLine);
+                        if (!SendLine(actualLine))
+                        {
+                            label_programuj = "Błąd wysyłania linii " + (i + 1).ToString() + ".";
+                            return;
+                        }
                     }
                     return;
                 }

@@ -19,7 +19,7 @@
 // by "\r\n>".
 //   v                version          vs              serial number
 //   rNAAA            N+1 bytes (N = 0..3) of RAM from hex address AAA, two uppercase hex digits each
-//   wNAAA=HH...      writes the bytes given (any count) from AAA        -> ok
+//   wNAAA=HH...      writes N+1 bytes (N = 0..3) from AAA; another count -> err, else ok
 //   rtAAA            one byte of I2C memory
 //   wtAAA=HH         writes one byte of I2C memory                      -> ok
 //                    A clock register (000 seconds, minutes, hours, weekday, day, month, 006 year,
@@ -145,7 +145,7 @@ namespace Sa03
                     return "ok";
                 }
                 int n = line[1] - '0';
-                if (n < 0 || n > 3) return Err;
+                if (n < 0 || n > 3 || data.Length != n + 1) return Err;
                 if (addr + data.Length > RamSize) return Err;
                 Array.Copy(data, 0, ram, addr, data.Length);
                 return "ok";

@@ -39,8 +39,8 @@ namespace ELLETEC
                     temp3.Text = _measure.measure[2].Present ? _measure.measure[2].CurrValue.ToString("F1") + "°C" : "------";
                     temp4.Text = _measure.measure[3].Present ? _measure.measure[3].CurrValue.ToString("F1") + "°C" : "------";
 
-                    // The day number is cast to DayOfWeek, so 0 shows as Sunday. A value outside
-                    // 0..6 is printed as its number.
+                    // The day number is cast to DayOfWeek, 1 for Monday through 7 for Sunday. A
+                    // value outside 1..7 is printed as its number.
                     label4.Text = _measure.dateAndTime.ToShortDateString() + " " + ((DayOfWeek)_measure.dateDayOfWeek).ToString();
                     label1.Text = _measure.dateAndTime.ToLongTimeString();
 

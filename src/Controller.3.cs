@@ -205,7 +205,7 @@ namespace ELLETEC
             if (!_firstFill && Connected)
             {
                 int tempNum = _settings.temperature.SensorNumber - 1;
-                if( termo_noc.Value + 2 * histereza.Value <= temp_max.Value )
+                if( termo_noc.Value + 2 * histereza.Value <= temp_max_noc.Value )
                 {
                     decimal d = decimal.Truncate( 10 * termo_noc.Value );
                     int i = Decimal.ToInt32( d );
@@ -450,9 +450,10 @@ namespace ELLETEC
                 tm = (d / 10) * 16 + d % 10;
                 comm.WriteToI2C(map.I2C.dateDayBCD, tm);
 
-                // DayOfWeek gives 0 for Sunday through 6 for Saturday.
+                // DayOfWeek gives 0 for Sunday through 6 for Saturday; the controller counts 1 for
+                // Monday through 7 for Sunday.
                 tm = ((int)data.Value.DayOfWeek) ;
-                if (tm == 7) tm = 0;
+                if (tm == 0) tm = 7;
                 comm.WriteToI2C(map.I2C.dateDayOfWeek, tm);
 
                 // The RAM copies take plain binary values, unlike the BCD clock registers.

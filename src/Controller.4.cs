@@ -598,13 +598,15 @@ namespace ELLETEC
 
 
             // DateTime.Now.ToString follows the current culture. Spaces and colons are replaced
-            // because Windows file names cannot contain colons.
+            // because Windows file names cannot contain colons, and slashes (in the date or the
+            // port name) because they would start folders.
             currentDateTime = DateTime.Now.ToString();
             currentDateTime = currentDateTime.Replace(" ", "_");
             currentDateTime = currentDateTime.Replace(":", "-");
+            currentDateTime = currentDateTime.Replace("/", "-");
 
             // This is a relative path, so the file goes under logs in the working directory.
-            autoFileName = "logs" + Path.DirectorySeparatorChar + połączenie.Text + "_" + currentDateTime + ".csv";
+            autoFileName = "logs" + Path.DirectorySeparatorChar + połączenie.Text.Replace("/", "-") + "_" + currentDateTime + ".csv";
 
             if (logger_file_name_auto.Checked)
             {
@@ -1032,7 +1034,7 @@ namespace ELLETEC
                     // Only the pH slots 4 and 5 get the extra calibration column.
                     if ((i == 4) || (i == 5))
                     {
-                        sb.Append((alarmCalibrationOutOfDate ? "tak" : "nie") + "\t");
+                        sb.Append((alarmCalibrationOutOfDate ? "nie" : "tak") + "\t");
                     }
                 }
             }

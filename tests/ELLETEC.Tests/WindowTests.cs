@@ -216,6 +216,9 @@ namespace ELLETEC.Tests
                 w.Do(() => N("histereza").Value = 2m);
                 Assert.Equal("05", w.Ram(Image.Slot(0) + 10));
                 Assert.Equal(0.5m, w.Do(() => N("histereza").Value));
+                // the night low is checked against the night high: 24.5 + 2 * 0.5 > 25.0
+                w.Do(() => N("termo_noc").Value = 24.5m);
+                Assert.Equal("E600", w.Ram(Image.Slot(0) + 11, 2));
 
                 // sensor 2 edits its own record
                 w.Do(() => w.Get<RadioButton>("temp_sensor_2").Checked = true);
@@ -335,6 +338,9 @@ namespace ELLETEC.Tests
                 Assert.Equal("06", w.Ram(3, kind: "rt"));
                 Assert.Equal("02-01-27", w.Ram(4, kind: "rt") + "-" + w.Ram(5, kind: "rt") + "-" + w.Ram(6, kind: "rt"));
                 Assert.Equal("1B0102", w.Ram(0x16A, 3));
+                // the controller counts Sunday as 7
+                w.Do(() => w.Get<DateTimePicker>("data").Value = new DateTime(2027, 1, 3));
+                Assert.Equal("07", w.Ram(3, kind: "rt"));
                 w.Do(() => w.Get<CheckBox>("zmiana_czasu").Checked = false);
                 w.Do(() => w.Get<CheckBox>("alarm_dźwięk").Checked = false);
                 Assert.Equal("00", w.Ram(0x168));
@@ -396,7 +402,8 @@ namespace ELLETEC.Tests
                     Assert.Equal(Path.GetFullPath("elletec_log.csv"), Logged(w, () => { }));
                     string chosen = Path.Combine(Path.GetTempPath(), "elletec-log-" + Guid.NewGuid() + ".csv");
                     Assert.Equal(chosen, Logged(w, () => w.Get<TextBox>("logging_file_name").Text = chosen));
-                    Assert.StartsWith(Path.GetFullPath("logs") + Path.DirectorySeparatorChar, Logged(w, () => C("logger_file_name_auto").Checked = true));
+                    // slashes in the port name or the date start no folders
+                    Assert.Equal(Path.GetFullPath("logs"), Path.GetDirectoryName(Logged(w, () => C("logger_file_name_auto").Checked = true)));
                 }
                 finally
                 {
@@ -437,6 +444,8 @@ namespace ELLETEC.Tests
             int columns = lines[0].Split('\t').Length;
             Assert.All(lines.Skip(1), l => Assert.Equal(columns, l.Split('\t').Length));
             Assert.Contains("\t" + 25.3m.ToString("F1") + "\t", lines[1]);
+            // the pH calibration is current
+            Assert.Equal("tak", lines[1].Split('\t')[Array.IndexOf(lines[0].Split('\t'), "kalibracja aktualna")]);
             return file;
         }
     }

@@ -152,7 +152,7 @@ namespace ELLETEC
                     label_t1.Text = str[0];
                     // Follows the same fallback as temp2, so the arrow matches the value shown in
                     // the shared slot.
-                    label_t2.Text = _measure.measure[1].Present ? str[1] : _measure.measure[6].Present ? str[6] : "↓";
+                    label_t2.Text = _measure.measure[1].Present ? str[1] : _measure.measure[6].Present ? str[6] : "-";
                     label_t3.Text = str[2];
                     label_t4.Text = str[3];
                     label_e1.Text = str[4];

@@ -575,8 +575,14 @@ namespace ELLETEC
                     new System.Xml.Serialization.XmlSerializer(typeof(ControllerMemoryMap));
             System.IO.FileStream file = new System.IO.FileStream(path, 
                                 System.IO.FileMode.Open);
-            map = (ControllerMemoryMap)reader.Deserialize(file); 
-            file.Close();
+            try
+            {
+                map = (ControllerMemoryMap)reader.Deserialize(file);
+            }
+            finally
+            {
+                file.Close();
+            }
 
             return true;
         }
@@ -700,8 +706,9 @@ namespace ELLETEC
         {
             if (!_firstFill && Connected)
             {
-                // Only the day pH pair is checked when the hysteresis changes.
-                if (ph_min.Value + 2 * ph_hist.Value <= ph_maks.Value)
+                // The hysteresis must fit the day pair and the night pair.
+                if (ph_min.Value + 2 * ph_hist.Value <= ph_maks.Value
+                    && ph_min_noc.Value + 2 * ph_hist.Value <= ph_maks_noc.Value)
                     comm.WriteToRAM(
                         map.RAM.Measures.GetAddrHysteresis(_settings.ph.SensorNumber + 3),
                         Decimal.ToInt32(ph_hist.Value * 100));
@@ -929,6 +936,9 @@ namespace ELLETEC
                 comm.WriteToI2C(map.I2C.dateDayBCD, tm);
                 tm = (16 * (dt.Month / 10) + (dt.Month % 10));
                 comm.WriteToI2C(map.I2C.dateMonthBCD, tm);
+                tm = (int)dt.DayOfWeek;
+                if (tm == 0) tm = 7;
+                comm.WriteToI2C(map.I2C.dateDayOfWeek, tm);
                 tm = dt.Year - 2000;
 
                 // Same 0..99 clamp as for the manual date. The clamped binary year is kept for the

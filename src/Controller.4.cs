@@ -627,6 +627,8 @@ namespace ELLETEC
         private void TypLampy_SelectedValueChanged(object sender, EventArgs e)
         {
             int value;
+            if (_firstFill || !Connected)
+                return;
 
 
             // Read-modify-write: only bit 5, the polarity bit, changes, and the other type bits

@@ -924,8 +924,11 @@ namespace ELLETEC
         /// </summary>
         private void WriteLog(string msg)
         {
-            // Appends to an in-memory string only; nothing is written to a file here.
+            // Appends to an in-memory string only; nothing is written to a file here. Only the
+            // latest part is kept, so the string does not grow for as long as the link runs.
             _logString += msg;
+            if (_logString.Length > 65536)
+                _logString = _logString.Substring(_logString.Length - 32768);
         }
 
         /// <summary>
@@ -1188,10 +1191,10 @@ namespace ELLETEC
                         
                 }                
             }       
-            else if(Connected)
+            else if(Connected && ConnType != ConnectionType.COM)
             {
-                // A detached or broken USB device marks the link disconnected, even if the current
-                // connection is a COM port.
+                // A detached or broken USB device marks a USB link disconnected; a COM link is
+                // left as it is.
                 _connected = false;                
             }
         }
@@ -1211,8 +1214,14 @@ namespace ELLETEC
             {
                 if (!serialPort1.IsOpen)
                 {
-                    serialPort1.PortName = _devPortName;
-                    serialPort1.Open();
+                    // A name that is no COM port (a USB link) fails here and is reported below.
+                    try
+                    {
+                        serialPort1.PortName = _devPortName;
+                        serialPort1.Open();
+                    }
+                    catch (Exception)
+                    { }
                 }
                 if (serialPort1.IsOpen)
                 {
@@ -1252,7 +1261,11 @@ namespace ELLETEC
                     {
                         // Each hex file line is converted by MacLine into the form the controller
                         // expects, and the controller must signal ready before the line is sent.
-                        plik.Parse(plikHex[i]);
+                        if (!plik.Parse(plikHex[i]))
+                        {
+                            label_programuj = "Błędna linia " + (i + 1).ToString() + " w pliku.";
+                            return;
+                        }
                         actualLine = plik.GenerateComLine();
 
                         if (!WaitForXon(out label_programuj))

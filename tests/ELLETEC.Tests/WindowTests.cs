@@ -55,10 +55,13 @@ namespace ELLETEC.Tests
         [Fact]
         public void ConnectLoadsTheControllerAndDisconnectShowsIt()
         {
+            using (var usb = new StandIn("", name: "usb"))
             using (var dev = new StandIn(Image.Base()))
-            using (var w = new Window())
+            using (var w = Usb(usb, () => { var x = new Window(); x.Connect(dev.Port); return x; }))
             {
-                w.Connect(dev.Port);
+                // the USB device has gone away (Usb attaches none again): the COM link stays
+                System.Threading.Thread.Sleep(2500);
+                Assert.True(w.Do(() => w.Get<Communication>("comm").Connected));
                 Assert.Equal("Rozłącz", w.Do(() => w.Get<Button>("połącz").Text));
                 Assert.Contains("SA-03 ver. 1.50", Status(w));
                 ControllerMemoryMap map = w.Get<ControllerMemoryMap>("map");
@@ -72,6 +75,16 @@ namespace ELLETEC.Tests
                 w.WaitFor(() => w.Get<Button>("połącz").Text == "Połącz", "button back to Połącz");
                 Assert.StartsWith("Rozłączono", Status(w));
             }
+        }
+
+        /// <summary>
+        /// Runs f with ELLETEC_USB naming usb's device (none for null), then attaches none.
+        /// </summary>
+        private static T Usb<T>(StandIn usb, Func<T> f)
+        {
+            Environment.SetEnvironmentVariable("ELLETEC_USB", usb?.Port);
+            try { return f(); }
+            finally { Environment.SetEnvironmentVariable("ELLETEC_USB", null); }
         }
 
         [Fact]
@@ -366,7 +379,26 @@ namespace ELLETEC.Tests
                 // count, then address, command and data encoded (nibbles swapped, xor 0x3C), checksum plain
                 StandIn.Until(() => File.Exists(dev.ProgLog) && File.ReadAllLines(dev.ProgLog).Length >= 2);
                 Assert.Equal(new[] { ":013C3D2C3ECE", ":022C3C3C010247" }, File.ReadAllLines(dev.ProgLog));
+
+                // a line that does not parse stops the programming
+                typeof(Controller).GetField("_plikHex", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(w.Form, new[] { hex[0], "0201000001" });
+                w.Do(() => w.Get<Button>("aktualizacja_programuj").PerformClick());
+                Assert.Equal("Błędna linia 2 w pliku.", w.Do(() => w.Get<Label>("label_programuj").Text));
             }
+            // over USB there is no COM port to program through
+            using (var usb = new StandIn(Image.Base(), version: "SA-03 ver. 1.20", name: "usb"))
+                Assert.StartsWith("Nie można otworzyć portu", Usb(usb, () =>
+                {
+                    using (var w = new Window())
+                    {
+                        w.Connect("SA-03 ver. 1.20, nr 1234");
+                        w.Settle();
+                        w.Do(() => w.Get<TabControl>("Sterownik").SelectedTab = w.Get<TabPage>("aktualizacja"));
+                        typeof(Controller).GetField("_plikHex", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(w.Form, hex);
+                        w.Do(() => w.Get<Button>("aktualizacja_programuj").PerformClick());
+                        return w.Do(() => w.Get<Label>("label_programuj").Text);
+                    }
+                }));
             using (var dev = new StandIn(Image.Base()))
             using (var w = new Window())
             {

@@ -789,7 +789,7 @@ namespace ELLETEC
             // is negative.
             double valM = (ph9.Checked) ? -4096 * 800 : 4096 * 1200;
             double val = valM / (ph49 - ph7);
-            UInt32 slope = (UInt32)Math.Round(val);
+            UInt32 slope = val > 0 ? (UInt32)Math.Round(val) : 0;
             bool proper = true;
 
             // A slope of 0 is never written. The old slope stays in the device and only the

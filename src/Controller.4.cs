@@ -633,7 +633,7 @@ namespace ELLETEC
 
             // Read-modify-write: only bit 5, the polarity bit, changes, and the other type bits
             // are kept.
-            value = comm.ReadRAM(map.RAM.Outputs.GetAddrType(_settings.outputs.OutNo));
+            value = comm.ReadRAMSafe(map.RAM.Outputs.GetAddrType(_settings.outputs.OutNo));
             const int bitPos = 5;                                       //bit 5 zawiera informację o kierunku - znak
             const int bitMask = 0x01 << bitPos;
 

@@ -250,15 +250,6 @@ namespace ELLETEC
                             counter += 2;
                         }
                         result = SendChar(toSend, out err);
-                        if (result < 0)
-                            break;
-                    }
-                    // A chunk that failed its echo check or write ends this attempt without
-                    // reading a reply.
-                    if (result < 0)
-                    {
-                        response = "err\r";
-                        continue;
                     }
                 }
                 else// Echo = false;

@@ -78,11 +78,11 @@ namespace ELLETEC.Tests
         }
 
         /// <summary>
-        /// Runs f with ELLETEC_USB naming usb's device (none for null), then attaches none.
+        /// Runs f with ELLETEC_USB naming usb's device, then attaches none.
         /// </summary>
         private static T Usb<T>(StandIn usb, Func<T> f)
         {
-            Environment.SetEnvironmentVariable("ELLETEC_USB", usb?.Port);
+            Environment.SetEnvironmentVariable("ELLETEC_USB", usb.Port);
             try { return f(); }
             finally { Environment.SetEnvironmentVariable("ELLETEC_USB", null); }
         }

@@ -7,7 +7,7 @@ namespace ELLETEC
     partial class Controller 
         // sterowniki wyjść
     {
-        // 10. wyjście analogowe
+        // wyjście analogowe
         private void WriteWorkTime(object sender, EventArgs e)
         // wpisanie ilości sekund pracy dla wyjścia analogowego
         {
@@ -88,7 +88,6 @@ namespace ELLETEC
             }
         }
 
-        // 23.
         private void swit_ValueChanged(object sender, EventArgs e)
         {
             // Each light time must lie between its neighbours in the daily cycle: sunrise, day
@@ -175,7 +174,6 @@ namespace ELLETEC
                 comm.WriteToRAM(map.RAM.lightDelayMin, Decimal.ToInt32(opóźnienie_min.Value));
         }
 
-        // 26
         private void termo_dzień_ValueChanged(object sender, EventArgs e)
         {
             if (!_firstFill && Connected)
@@ -377,7 +375,7 @@ namespace ELLETEC
             }
         }
 
-        // 2. dobowe
+        // dobowe
         private void dobowe1_od_ValueChanged(object sender, EventArgs e)
         {
             if (!_firstFill && Connected)
@@ -600,7 +598,6 @@ namespace ELLETEC
             }
         }
 
-        // 28
         private void ph_maks_ValueChanged(object sender, EventArgs e)
         {
             if (!_firstFill && Connected)

@@ -21,9 +21,9 @@ namespace ELLETEC
                 // the value sent is taken from the corrected controls.
                 PeriodToSeconds(ref dzien, ref godzina, ref minuta,
                     Decimal.ToInt32(praca_dni.Value), 
-                    Decimal.ToInt32(praca.Value.Hour),
-                    Decimal.ToInt32(praca.Value.Minute),
-                    Decimal.ToInt32(praca.Value.Second));
+                    praca.Value.Hour,
+                    praca.Value.Minute,
+                    praca.Value.Second);
                 if (!CheckCouters(ref dzien, ref godzina, ref minuta))
                 {
                     Int32 d = 0, h = 0, m = 0, s = 0;
@@ -33,14 +33,14 @@ namespace ELLETEC
                 }
                 Int32 sekundy_pracy = PeriodToSeconds(
                     Decimal.ToInt32(praca_dni.Value), 
-                    Decimal.ToInt32(praca.Value.Hour), 
-                    Decimal.ToInt32(praca.Value.Minute), 
-                    Decimal.ToInt32(praca.Value.Second));
+                    praca.Value.Hour, 
+                    praca.Value.Minute, 
+                    praca.Value.Second);
                 Int32 sekundy_licznika = PeriodToSeconds(
                     Decimal.ToInt32(licznik_dni.Value), 
-                    Decimal.ToInt32(licznik.Value.Hour), 
-                    Decimal.ToInt32(licznik.Value.Minute), 
-                    Decimal.ToInt32(licznik.Value.Second));
+                    licznik.Value.Hour, 
+                    licznik.Value.Minute, 
+                    licznik.Value.Second);
                 // While the output is on, a counter already past the new work time is reset, so it
                 // is not left beyond the limit.
                 if (stan.Text == "WŁ." && sekundy_licznika > sekundy_pracy)
@@ -58,9 +58,9 @@ namespace ELLETEC
                 Int32 dzien = 0, godzina = 0, minuta = 0;
                 PeriodToSeconds(ref dzien, ref godzina, ref minuta,
                     Decimal.ToInt32(przerwa_dni.Value), 
-                    Decimal.ToInt32(przerwa.Value.Hour),
-                    Decimal.ToInt32(przerwa.Value.Minute),
-                    Decimal.ToInt32(przerwa.Value.Second));
+                    przerwa.Value.Hour,
+                    przerwa.Value.Minute,
+                    przerwa.Value.Second);
                 if (!CheckCouters(ref dzien, ref godzina, ref minuta))
                 {
                     Int32 d = 0, h = 0, m = 0, s = 0;
@@ -70,14 +70,14 @@ namespace ELLETEC
                 }
                 Int32 sekundy_przerwy = PeriodToSeconds(
                     Decimal.ToInt32(przerwa_dni.Value), 
-                    Decimal.ToInt32(przerwa.Value.Hour), 
-                    Decimal.ToInt32(przerwa.Value.Minute), 
-                    Decimal.ToInt32(przerwa.Value.Second));
+                    przerwa.Value.Hour, 
+                    przerwa.Value.Minute, 
+                    przerwa.Value.Second);
                 Int32 sekundy_licznika = PeriodToSeconds(
                     Decimal.ToInt32(licznik_dni.Value), 
-                    Decimal.ToInt32(licznik.Value.Hour), 
-                    Decimal.ToInt32(licznik.Value.Minute), 
-                    Decimal.ToInt32(licznik.Value.Second));
+                    licznik.Value.Hour, 
+                    licznik.Value.Minute, 
+                    licznik.Value.Second);
                 // While the output is off, a counter past the new pause time is reset in the same
                 // way.
                 if (stan.Text == "WYŁ." && sekundy_licznika > sekundy_przerwy)
@@ -192,9 +192,8 @@ namespace ELLETEC
                 else
                 {
                     int i = comm.ReadRAMSafeInt( map.RAM.Measures.GetAddrDayLow(tempNum) );
-                    // The rejected value is replaced by the stored one. new decimal(1, 0, 0,
-                    // false, 1) is 0.1, so 245 becomes 24.5.
-                    termo_dzień.Value = (decimal)i * new decimal( 1, 0, 0, false, 1);
+                    // The rejected value is replaced by the stored one: 245 becomes 24.5.
+                    termo_dzień.Value = i * 0.1m;
                 }
             }
         }
@@ -212,7 +211,7 @@ namespace ELLETEC
                 else
                 {
                     int i = comm.ReadRAMSafeInt( map.RAM.Measures.GetAddrNightLow(tempNum) );
-                    termo_noc.Value = (decimal)i * new decimal( 1, 0, 0, false, 1);
+                    termo_noc.Value = i * 0.1m;
                 }
             }
         }
@@ -233,7 +232,7 @@ namespace ELLETEC
                 else
                 {
                     int i = comm.ReadRAMSafeInt( map.RAM.Measures.GetAddrDayHigh(tempNum) );
-                    temp_max.Value = (decimal)i * new decimal( 1, 0, 0, false, 1);
+                    temp_max.Value = i * 0.1m;
                 }
             }
         }
@@ -252,7 +251,7 @@ namespace ELLETEC
                 else
                 {
                     int i = comm.ReadRAMSafeInt( map.RAM.Measures.GetAddrNightHigh(tempNum) );
-                    temp_max_noc.Value = (decimal)i * new decimal( 1, 0, 0, false, 1);
+                    temp_max_noc.Value = i * 0.1m;
                 }
             }
         }
@@ -270,8 +269,8 @@ namespace ELLETEC
                     comm.WriteToRAM(map.RAM.Measures.GetAddrHysteresis(tempNum), i);
                 }
                 else
-                    histereza.Value = (decimal)(comm.ReadRAMSafe(map.RAM.Measures.GetAddrHysteresis(tempNum)) )
-                        * new decimal( 1, 0, 0, false, 1);
+                    histereza.Value = comm.ReadRAMSafe(map.RAM.Measures.GetAddrHysteresis(tempNum))
+                        * 0.1m;
             }
         }
         private void temp_alarm_ValueChanged(object sender, EventArgs e) 
@@ -615,7 +614,7 @@ namespace ELLETEC
                 {
                     int val = comm.ReadRAMSafeInt(
                         map.RAM.Measures.GetAddrDayHigh(_settings.ph.SensorNumber + 3));
-                    ph_maks.Value = (decimal)val * new decimal(1, 0, 0, false, 2);
+                    ph_maks.Value = val * 0.01m;
                 }
             }
         }
@@ -634,7 +633,7 @@ namespace ELLETEC
                 {
                     int val = comm.ReadRAMSafeInt(
                         map.RAM.Measures.GetAddrDayLow(_settings.ph.SensorNumber + 3));
-                    ph_min.Value = (decimal)val * new decimal(1, 0, 0, false, 2);
+                    ph_min.Value = val * 0.01m;
                 }
             }
         }
@@ -654,7 +653,7 @@ namespace ELLETEC
                 {
                     int val = comm.ReadRAMSafeInt(
                         map.RAM.Measures.GetAddrNightHigh(_settings.ph.SensorNumber + 3));
-                    ph_maks_noc.Value = (decimal)val * new decimal(1, 0, 0, false, 2);
+                    ph_maks_noc.Value = val * 0.01m;
                 }
             }
         }
@@ -673,7 +672,7 @@ namespace ELLETEC
                 {
                     int val = comm.ReadRAMSafeInt(
                         map.RAM.Measures.GetAddrNightLow(_settings.ph.SensorNumber + 3));
-                    ph_min_noc.Value = (decimal)val * new decimal(1, 0, 0, false, 2);
+                    ph_min_noc.Value = val * 0.01m;
                 }
             }
         }
@@ -710,9 +709,9 @@ namespace ELLETEC
                         map.RAM.Measures.GetAddrHysteresis(_settings.ph.SensorNumber + 3),
                         Decimal.ToInt32(ph_hist.Value * 100));
                 else
-                    ph_hist.Value = (decimal)comm.ReadRAMSafe(
+                    ph_hist.Value = comm.ReadRAMSafe(
                         map.RAM.Measures.GetAddrHysteresis(_settings.ph.SensorNumber + 3))
-                        * new decimal(1, 0, 0, false, 2);
+                        * 0.01m;
             }
         }
 
@@ -722,8 +721,8 @@ namespace ELLETEC
             {
                 int tm;
                 // Transition time is stored as total seconds: 2 min 30 s becomes 150.
-                tm = Decimal.ToInt32(przejście.Value.Minute) * 60 +
-                     Decimal.ToInt32(przejście.Value.Second);
+                tm = przejście.Value.Minute * 60 +
+                     przejście.Value.Second;
                 comm.WriteToRAMInt(
                     map.RAM.DimOutputs.GetAddrTransTime(_settings.outputs.DimOutNo),
                     tm);

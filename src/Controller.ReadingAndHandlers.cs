@@ -79,9 +79,9 @@ namespace ELLETEC
                 days = (Decimal.ToInt32(licznik_dni.Value));
                 // Only the time-of-day part of licznik is used and its date is ignored. Days come
                 // from the separate field.
-                hours = Decimal.ToInt32(licznik.Value.Hour);
-                minutes = Decimal.ToInt32(licznik.Value.Minute);
-                seconds = Decimal.ToInt32(licznik.Value.Second);
+                hours = licznik.Value.Hour;
+                minutes = licznik.Value.Minute;
+                seconds = licznik.Value.Second;
 
                 periodToSend = PeriodToSeconds(days, hours, minutes, seconds);
                 comm.WriteToRAMShort(map.RAM.Outputs.GetAddrTimer(_settings.outputs.OutNo), periodToSend);

@@ -317,7 +317,7 @@ namespace ELLETEC
 
                     temp_alarm_powyżej.Value = _settings.temperature.AlarmHigh;
                     temp_alarm_poniżej.Value = _settings.temperature.AlarmLow;
-                    kalibracja.Value = (decimal)_settings.temperature.Calibration;
+                    kalibracja.Value = _settings.temperature.Calibration;
                     
                 }
                 if (Sterownik.SelectedTab == Odczyn_pH)// Odczyn pH
@@ -447,11 +447,11 @@ namespace ELLETEC
                 {
                     _measure.Enabled = false;
                     _settings.SelectSettings();
-                    sekundy.Value = (decimal)_settings.settings.DateAndTime.Second;
-                    minuty.Value = (decimal)_settings.settings.DateAndTime.Minute;
-                    godzina.Value = (decimal)_settings.settings.DateAndTime.Hour;
+                    sekundy.Value = _settings.settings.DateAndTime.Second;
+                    minuty.Value = _settings.settings.DateAndTime.Minute;
+                    godzina.Value = _settings.settings.DateAndTime.Hour;
 
-                    jasność_ekr.Value = (decimal)_settings.settings.LcdBacklight;
+                    jasność_ekr.Value = _settings.settings.LcdBacklight;
 
 
                     // A zero lcdBriNight marks no separate night backlight. The night editor is
@@ -459,12 +459,12 @@ namespace ELLETEC
                     if (map.RAM.lcdBriNight != 0)
                     {
                         jasność_ekr_noc.Enabled = true;
-                        jasność_ekr_noc.Value = (decimal)_settings.settings.LcdBacklightNight;
+                        jasność_ekr_noc.Value = _settings.settings.LcdBacklightNight;
                     }
                     else
                     {
                         jasność_ekr_noc.Enabled = false;
-                        jasność_ekr_noc.Value = (decimal)_settings.settings.LcdBacklight;
+                        jasność_ekr_noc.Value = _settings.settings.LcdBacklight;
                     }
                     
                     zmiana_czasu.Checked = _settings.settings.DaylightSavingTimeEnabled;
@@ -474,7 +474,7 @@ namespace ELLETEC
                         zima_lato.Text = "czas " + (_settings.settings.DaylightSavingTime ? "letni" : "zimowy");
                     else
                         zima_lato.Text = string.Empty;
-                    data.Value = (DateTime)_settings.settings.DateAndTime;
+                    data.Value = _settings.settings.DateAndTime;
                     // The sound alarm option can be edited only when the device map reports a
                     // sound alarm switch.
                     if (map.soundAlarmSwitch)
@@ -629,11 +629,11 @@ namespace ELLETEC
                     // date only carries hours, minutes and seconds. For example, 90061 s becomes 1
                     // day and 01:01:01.
                     SecondsToPeriod(ref d, ref h, ref m, ref s, (int)_settings.outputs.CycleOnTimeSec);
-                    praca_dni.Value = (decimal)d;
+                    praca_dni.Value = d;
                     praca.Value = new DateTime(2000, 1, 1, h, m, s);
 
                     SecondsToPeriod(ref d, ref h, ref m, ref s, (int)_settings.outputs.CycleOffTimeSec);
-                    przerwa_dni.Value = (decimal)d;
+                    przerwa_dni.Value = d;
                     przerwa.Value = new DateTime(2000, 1, 1, h,m,s);
                     // The counter is not refreshed while the user has editing enabled, so typed
                     // values are not overwritten.
@@ -868,9 +868,9 @@ namespace ELLETEC
                             int secL = 0, secM = 0, secH = 0, days, hours, min, sec;
 
                             days = decimal.ToInt32(licznik_dni.Value);
-                            hours = decimal.ToInt32(licznik.Value.Hour);
-                            min = decimal.ToInt32(licznik.Value.Minute);
-                            sec = decimal.ToInt32(licznik.Value.Second);
+                            hours = licznik.Value.Hour;
+                            min = licznik.Value.Minute;
+                            sec = licznik.Value.Second;
 
                             // The period is converted to three bytes so CheckCouters can adjust
                             // them in place.
@@ -882,7 +882,7 @@ namespace ELLETEC
                             {
                                 SecondsToPeriod(ref days, ref hours, ref min, ref sec, secH, secM, secL);
 
-                                licznik_dni.Value = (decimal)days;
+                                licznik_dni.Value = days;
                                 licznik.Value = new DateTime(2000, 1, 1, hours, min, sec);
                             }
                         }

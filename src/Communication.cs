@@ -100,7 +100,6 @@ namespace ELLETEC
             // different codes in the write and echo phases, so callers should only test for a
             // value below zero.
             int reciv = 0;
-            string errorMessage = string.Empty;
             err = string.Empty;
             
             try
@@ -181,10 +180,7 @@ namespace ELLETEC
                     return -4;
                 }
             }
-            if (errorMessage == string.Empty)
-                return 0;
-            else
-                return -1;
+            return 0;
         }
 
         /// <summary>
@@ -208,7 +204,6 @@ namespace ELLETEC
             string message = string.Empty;
             string response = string.Empty;
             string line2 = string.Empty;
-            int result = 0;
             int counter = 0; // bytes written
             int len = command.Length;
             string toSend = string.Empty;
@@ -249,11 +244,11 @@ namespace ELLETEC
                             toSend = command.Substring(counter, 2);
                             counter += 2;
                         }
-                        result = SendChar(toSend, out err);
+                        SendChar(toSend, out err);
                     }
                 }
                 else// Echo = false;
-                    result = SendChar(command, out err);
+                    SendChar(command, out err);
                
                 try
                 {
@@ -695,7 +690,7 @@ namespace ELLETEC
 
             // Writes one byte as "w0", the three-digit hex address, "=", two hex digits and a line
             // end. For example, address 26 with value 255 gives "w001A=FF\n".
-            string data = SendCommand("w0" + address.ToString("X3") + "=" + value.ToString("X2") + "\n");
+            SendCommand("w0" + address.ToString("X3") + "=" + value.ToString("X2") + "\n");
             
             RequestToWrite = false;
         }
@@ -715,7 +710,7 @@ namespace ELLETEC
             // 0x1234 is sent as "3412", and -2 as its 16-bit two's complement "FEFF".
             string hex = (value & 0xFFFF).ToString("X4");
             string comlin = "w1" + address.ToString("X3") + "=" + hex.Substring(2, 2) + hex.Substring(0, 2) + "\n";
-            string data = SendCommand(comlin);
+            SendCommand(comlin);
             
             RequestToWrite = false;
         }
@@ -733,7 +728,7 @@ namespace ELLETEC
             RequestToWrite = true;
             string hex = value.ToString("X4");
             string comlin = "w1" + address.ToString("X3") + "=" + hex.Substring(2, 2) + hex.Substring(0, 2) + "\n";
-            string data = SendCommand(comlin);
+            SendCommand(comlin);
 
             RequestToWrite = false;
         }
@@ -753,7 +748,7 @@ namespace ELLETEC
             string hex = value.ToString("X6");
             string comlin = "w2" + address.ToString("X3") + "=" + hex.Substring(4, 2) 
                 + hex.Substring(2, 2) + hex.Substring(0, 2) + "\n";
-            string data = SendCommand(comlin);
+            SendCommand(comlin);
 
             RequestToWrite = false;
         }
@@ -773,7 +768,7 @@ namespace ELLETEC
             string hex = value.ToString("X8");
             string comlin = "w3" + address.ToString("X3") + "=" + hex.Substring(6, 2)
                 + hex.Substring(4, 2) + hex.Substring(2, 2) + hex.Substring(0, 2) + "\n";
-            string data = SendCommand(comlin);
+            SendCommand(comlin);
 
             RequestToWrite = false;
         }
@@ -794,7 +789,7 @@ namespace ELLETEC
             hex = value.Hour.ToString("X2");
             min = value.Minute.ToString("X2");
             string comlin = "w1" + address.ToString("X3") + "=" + hex + min + "\n";
-            string response = SendCommand(comlin);
+            SendCommand(comlin);
 
             RequestToWrite = false;
         }
@@ -816,7 +811,7 @@ namespace ELLETEC
             min = value.Minute.ToString("X2");
             sec = value.Second.ToString("X2");
             string comlin = "w2" + address.ToString("X3") + "=" + hex + min + sec + "\n";
-            string response = SendCommand(comlin);
+            SendCommand(comlin);
 
             RequestToWrite = false;
         }
@@ -839,7 +834,7 @@ namespace ELLETEC
             month = value.Month.ToString("X2");
             day = value.Day.ToString("X2");
             string comlin = "w2" + address.ToString("X3") + "=" + year + month + day + "\n";
-            string response = SendCommand(comlin);
+            SendCommand(comlin);
             
             RequestToWrite = false;
         }
@@ -859,7 +854,7 @@ namespace ELLETEC
             RequestToWrite = true;
             // The "wt" prefix selects this memory; the rest of the format matches the RAM byte
             // write.
-            string data = SendCommand("wt" + address.ToString("X3") + "=" + value.ToString("X2") + "\n");
+            SendCommand("wt" + address.ToString("X3") + "=" + value.ToString("X2") + "\n");
             RequestToWrite = false;
         }
 
@@ -873,7 +868,7 @@ namespace ELLETEC
             }
             RequestToWrite = true;
             // Appends the line end itself, so command must not already end with one.
-            string data = SendCommand(command + "\n");
+            SendCommand(command + "\n");
             RequestToWrite = false;
         }
 

@@ -97,10 +97,7 @@ namespace ELLETEC
         {
             if (!_firstFill && Connected)
             {
-                int lcdBri;
-
-                lcdBri = Decimal.ToInt32(jasność_ekr.Value);
-                comm.WriteToRAM(map.RAM.lcdBri, lcdBri);
+                comm.WriteToRAM(map.RAM.lcdBri, Decimal.ToInt32(jasność_ekr.Value));
             }
         }
 
@@ -109,10 +106,7 @@ namespace ELLETEC
         {
             if (!_firstFill && Connected)
             {
-                int lcdBriNight;
-
-                lcdBriNight = Decimal.ToInt32(jasność_ekr_noc.Value);
-                comm.WriteToRAM(map.RAM.lcdBriNight, lcdBriNight);
+                comm.WriteToRAM(map.RAM.lcdBriNight, Decimal.ToInt32(jasność_ekr_noc.Value));
             }
         }
 
@@ -656,13 +650,9 @@ namespace ELLETEC
 
             if (dialogResult == System.Windows.Forms.DialogResult.OK)
             {
-                int value;
-
-
                 // The current ADC reading of the selected sensor is stored as its electrode zero.
                 // The terminator must be attached before OK is pressed.
-                value = _settings.ph.AdcValue;
-                comm.WriteToRAMInt(map.RAM.phSettings.GetAddrElZero(_settings.ph.SensorNumber - 1), value);
+                comm.WriteToRAMInt(map.RAM.phSettings.GetAddrElZero(_settings.ph.SensorNumber - 1), _settings.ph.AdcValue);
             }
         }
 

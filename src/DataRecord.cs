@@ -115,8 +115,7 @@ namespace ELLETEC
             {
                 if (output[i].Present)
                 {
-                    var tempString = (output[i].On ? "Wł" : "Wył") + "\t";
-                    sb.Append(tempString);
+                    sb.Append((output[i].On ? "Wł" : "Wył") + "\t");
                 }
             }
 
@@ -202,8 +201,7 @@ namespace ELLETEC
                 {
                     if (output[i].Present)
                     {
-                        var tempString = "Wyjście " + outChar + "\t";
-                        headerSb.Append(tempString);
+                        headerSb.Append("Wyjście " + outChar + "\t");
                     }
                     outChar++;
                 }

@@ -41,8 +41,7 @@ namespace ELLETEC
                     // here. The sum is always taken over plain values.
                     if (command == 0)
                     {
-                        var temp = DecodeByte(item);
-                        _checksum += temp;
+                        _checksum += DecodeByte(item);
                     }
                     else
                     {

@@ -48,9 +48,9 @@ namespace ELLETEC
                     elekt1.Text = _measure.measure[4].Present ? _measure.measure[4].CurrValue.ToString("F2") + "pH" : "------";
                     elekt2.Text = _measure.measure[5].Present ? _measure.measure[5].CurrValue.ToString("F2") + "pH" : "------";
 
-                    // Covers all 25 outputs, A to Y, so outInd, HwConf.Outputs and _measure.output
-                    // must each hold at least 25 entries.
-                    for (int i = 0; i < 25; i++)
+                    // Covers the 25 outputs of outInd, A to Y, so HwConf.Outputs and _measure.output
+                    // must each hold at least as many entries.
+                    for (int i = 0; i < outInd.Length; i++)
                     {
                         // Colours are assigned only when they differ, so a periodic refresh does
                         // not reassign unchanged colours. Absent outputs are greyed out whatever

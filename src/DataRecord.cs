@@ -47,13 +47,13 @@ namespace ELLETEC
 
 
             output = new DataRecordOutputs[25];
-            for (int i = 0; i < 25; i++)
+            for (int i = 0; i < output.Length; i++)
             {
                 output[i] = new DataRecordOutputs();
             }
 
             measure = new DataRecordMeasure[9];
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < measure.Length; i++)
             {
                 measure[i] = new DataRecordMeasure();
             }
@@ -95,7 +95,7 @@ namespace ELLETEC
             sb.Append((lightDay ? "tak" : "nie") + "\t");
             sb.Append((lightNight ? "tak" : "nie") + "\t");
 
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < measure.Length; i++)
             {
                 if (measure[i].Present)
                 {
@@ -111,7 +111,7 @@ namespace ELLETEC
                 }
             }
 
-            for (int i = 0; i < 25; i++)
+            for (int i = 0; i < output.Length; i++)
             {
                 if (output[i].Present)
                 {
@@ -197,7 +197,7 @@ namespace ELLETEC
                 // 'A' + i, from A to Y.
                 char outChar = 'A';
 
-                for (int i = 0; i < 25; i++)
+                for (int i = 0; i < output.Length; i++)
                 {
                     if (output[i].Present)
                     {

@@ -203,7 +203,7 @@ namespace ELLETEC
             string err = string.Empty;
             string message = string.Empty;
             string response = string.Empty;
-            string line2 = string.Empty;
+            string firstLine = string.Empty;
             int counter = 0; // bytes written
             int len = command.Length;
             string toSend = string.Empty;
@@ -254,15 +254,15 @@ namespace ELLETEC
                 {
                     // The first line may be blank, for instance the echo of the line end, in which
                     // case the real reply is the next line.
-                    line2 = serialPort1.ReadLine();
-                    WriteLog(" " + line2);
-                    if (string.IsNullOrWhiteSpace(line2))
+                    firstLine = serialPort1.ReadLine();
+                    WriteLog(" " + firstLine);
+                    if (string.IsNullOrWhiteSpace(firstLine))
                     {
                         response = serialPort1.ReadLine();
                         WriteLog(response);
                     }
                     else
-                        response = line2;
+                        response = firstLine;
 
                     // Reads everything up to the ">" prompt so the next command starts on an empty
                     // input buffer.
@@ -498,9 +498,9 @@ namespace ELLETEC
                 substr = data.Substring(2, 2) + data.Substring(0, 2);
             else
                 return 0;
-            short vol;
-            if (short.TryParse(substr, NumberStyles.HexNumber, CultureInfo.CurrentCulture, out vol))
-                return vol;
+            short value;
+            if (short.TryParse(substr, NumberStyles.HexNumber, CultureInfo.CurrentCulture, out value))
+                return value;
 
             return 0;
         }
@@ -520,9 +520,9 @@ namespace ELLETEC
                 substr = data.Substring(2, 2) + data.Substring(0, 2);
             else
                 return 0;
-            ushort vol;
-            if (ushort.TryParse(substr, NumberStyles.HexNumber, CultureInfo.CurrentCulture, out vol))
-                return vol;
+            ushort value;
+            if (ushort.TryParse(substr, NumberStyles.HexNumber, CultureInfo.CurrentCulture, out value))
+                return value;
 
             return 0;
         }
@@ -543,9 +543,9 @@ namespace ELLETEC
                 substr = data.Substring(4, 2) + data.Substring(2, 2) + data.Substring(0, 2);
             else
                 return 0;
-            int vol;
-            if (int.TryParse(substr, NumberStyles.HexNumber, CultureInfo.CurrentCulture, out vol))
-                return vol;
+            int value;
+            if (int.TryParse(substr, NumberStyles.HexNumber, CultureInfo.CurrentCulture, out value))
+                return value;
 
             return 0;
         }
@@ -566,9 +566,9 @@ namespace ELLETEC
                 substr = data.Substring(6, 2) + data.Substring(4, 2) + data.Substring(2, 2) + data.Substring(0, 2);
             else
                 return 0;
-            int vol;
-            if (int.TryParse(substr, NumberStyles.HexNumber, CultureInfo.CurrentCulture, out vol))
-                return vol;
+            int value;
+            if (int.TryParse(substr, NumberStyles.HexNumber, CultureInfo.CurrentCulture, out value))
+                return value;
 
             return 0;
         }
@@ -784,11 +784,11 @@ namespace ELLETEC
                 Thread.Sleep(5);
             }
             RequestToWrite = true;
-            string hex, min;
+            string hour, min;
             // Hours then minutes, not swapped, matching ReadRAMTime2. 12:30 is sent as "0C1E".
-            hex = value.Hour.ToString("X2");
+            hour = value.Hour.ToString("X2");
             min = value.Minute.ToString("X2");
-            string comlin = "w1" + address.ToString("X3") + "=" + hex + min + "\n";
+            string comlin = "w1" + address.ToString("X3") + "=" + hour + min + "\n";
             SendCommand(comlin);
 
             RequestToWrite = false;
@@ -805,12 +805,12 @@ namespace ELLETEC
                 Thread.Sleep(5);
             }
             RequestToWrite = true;
-            string hex, min, sec;
+            string hour, min, sec;
             // Sent in order hh, mm, ss, matching ReadRAMTime3. 12:30:05 is sent as "0C1E05".
-            hex = value.Hour.ToString("X2");
+            hour = value.Hour.ToString("X2");
             min = value.Minute.ToString("X2");
             sec = value.Second.ToString("X2");
-            string comlin = "w2" + address.ToString("X3") + "=" + hex + min + sec + "\n";
+            string comlin = "w2" + address.ToString("X3") + "=" + hour + min + sec + "\n";
             SendCommand(comlin);
 
             RequestToWrite = false;
@@ -1192,7 +1192,7 @@ namespace ELLETEC
 
             string msg = string.Empty;
 
-            MacLine plik = new MacLine();
+            MacLine macLine = new MacLine();
             string actualLine = string.Empty;
 
             label_programuj = string.Empty;
@@ -1247,12 +1247,12 @@ namespace ELLETEC
                     {
                         // Each hex file line is converted by MacLine into the form the controller
                         // expects, and the controller must signal ready before the line is sent.
-                        if (!plik.Parse(plikHex[i]))
+                        if (!macLine.Parse(plikHex[i]))
                         {
                             label_programuj = "Błędna linia " + (i + 1).ToString() + " w pliku.";
                             return;
                         }
-                        actualLine = plik.GenerateComLine();
+                        actualLine = macLine.GenerateComLine();
 
                         if (!WaitForXon(out label_programuj))
                             return;
@@ -1279,11 +1279,11 @@ namespace ELLETEC
             bool XON = false;
             // Each line waits up to 60 seconds for XON (0x11). Any other byte is discarded, and
             // the port is polled every 10 ms.
-            DateTime StartTime = DateTime.Now + TimeSpan.FromSeconds(60);
+            DateTime deadline = DateTime.Now + TimeSpan.FromSeconds(60);
             label_programuj = string.Empty;
             while (!XON)
             {
-                if (DateTime.Now > StartTime)
+                if (DateTime.Now > deadline)
                 {
                     label_programuj = "Sterownik nie odpowiada.";
                     return false;

@@ -15,19 +15,19 @@ namespace ELLETEC
             // used by every device-writing handler here.
             if (!_firstFill && Connected)
             {
-                Int32 dzien = 0, godzina = 0, minuta = 0;
+                Int32 secH = 0, secM = 0, secL = 0;
                 // The ref arguments come back from PeriodToSeconds. If CheckCouters rejects them,
                 // the controls are rewritten from those values before the seconds are computed, so
                 // the value sent is taken from the corrected controls.
-                PeriodToSeconds(ref dzien, ref godzina, ref minuta,
+                PeriodToSeconds(ref secH, ref secM, ref secL,
                     Decimal.ToInt32(praca_dni.Value), 
                     praca.Value.Hour,
                     praca.Value.Minute,
                     praca.Value.Second);
-                if (!CheckCouters(ref dzien, ref godzina, ref minuta))
+                if (!CheckCouters(ref secH, ref secM, ref secL))
                 {
                     Int32 d = 0, h = 0, m = 0, s = 0;
-                    SecondsToPeriod(ref d, ref h, ref m, ref s, dzien, godzina, minuta);
+                    SecondsToPeriod(ref d, ref h, ref m, ref s, secH, secM, secL);
                     praca_dni.Value = d;
                     praca.Value = new DateTime(2000, 1, 1, h, m, s);
                 }
@@ -55,16 +55,16 @@ namespace ELLETEC
         {
             if (!_firstFill && Connected)
             {
-                Int32 dzien = 0, godzina = 0, minuta = 0;
-                PeriodToSeconds(ref dzien, ref godzina, ref minuta,
+                Int32 secH = 0, secM = 0, secL = 0;
+                PeriodToSeconds(ref secH, ref secM, ref secL,
                     Decimal.ToInt32(przerwa_dni.Value), 
                     przerwa.Value.Hour,
                     przerwa.Value.Minute,
                     przerwa.Value.Second);
-                if (!CheckCouters(ref dzien, ref godzina, ref minuta))
+                if (!CheckCouters(ref secH, ref secM, ref secL))
                 {
                     Int32 d = 0, h = 0, m = 0, s = 0;
-                    SecondsToPeriod(ref d, ref h, ref m, ref s, dzien, godzina, minuta);
+                    SecondsToPeriod(ref d, ref h, ref m, ref s, secH, secM, secL);
                     przerwa_dni.Value = d;
                     przerwa.Value = new DateTime(2000, 1, 1, h, m, s);
                 }
@@ -479,9 +479,9 @@ namespace ELLETEC
         {
             if (!_firstFill && Connected)
             {
-                Int32 h, tm;
-                h = Decimal.ToInt32(minuty.Value);
-                tm = (h / 10) * 16 + h % 10;
+                Int32 m, tm;
+                m = Decimal.ToInt32(minuty.Value);
+                tm = (m / 10) * 16 + m % 10;
                 comm.WriteToI2C(map.I2C.timeMinBCD, tm);
                 comm.WriteCommand("cd");
                 comm.WriteCommand("cl");
@@ -491,9 +491,9 @@ namespace ELLETEC
         {
             if (!_firstFill && Connected)
             {
-                Int32 h, tm;
-                h = Decimal.ToInt32(sekundy.Value);
-                tm = (h / 10) * 16 + h % 10;
+                Int32 s, tm;
+                s = Decimal.ToInt32(sekundy.Value);
+                tm = (s / 10) * 16 + s % 10;
                 comm.WriteToI2C(map.I2C.timeSecBCD, tm);
                 comm.WriteCommand("cd");
                 comm.WriteCommand("cl");

@@ -136,27 +136,27 @@ namespace ELLETEC
                     // The alarm summary is rebuilt from scratch on every refresh, so cleared
                     // alarms disappear.
                     _alarmy.Clear();
-                    string[] str = new string[9];
+                    string[] arrows = new string[9];
                     
                     // Builds trend arrows for measures 0..6. Rise takes precedence over Lower, and
                     // "-" means steady.
                     for (int i = 0; i < 7; i++)
                     {
-                        str[i] = "-";
+                        arrows[i] = "-";
                         if (_measure.measure[i].Rise) 
-                            str[i] = "↑"; 
+                            arrows[i] = "↑"; 
                         else if (_measure.measure[i].Lower) 
-                            str[i] = "↓";
+                            arrows[i] = "↓";
                     }
                     //strzalki
-                    label_t1.Text = str[0];
+                    label_t1.Text = arrows[0];
                     // Follows the same fallback as temp2, so the arrow matches the value shown in
                     // the shared slot.
-                    label_t2.Text = _measure.measure[1].Present ? str[1] : _measure.measure[6].Present ? str[6] : "-";
-                    label_t3.Text = str[2];
-                    label_t4.Text = str[3];
-                    label_e1.Text = str[4];
-                    label_e2.Text = str[5];
+                    label_t2.Text = _measure.measure[1].Present ? arrows[1] : _measure.measure[6].Present ? arrows[6] : "-";
+                    label_t3.Text = arrows[2];
+                    label_t4.Text = arrows[3];
+                    label_e1.Text = arrows[4];
+                    label_e2.Text = arrows[5];
                     
                     
                     // High is checked before low, and a low alarm overwrites the high message and
@@ -706,12 +706,12 @@ namespace ELLETEC
                     // Type byte layout: bit 0 = on, bits 1-3 = voltage code, bit 4 = dimmable, bit
                     // 5 = negative, bit 6 = timer on, bit 7 = present. For example, 0xB3 reads as
                     // on, code 1 (12 V), dimmable, negative, timer off, present.
-                    int b = comm.ReadRAM(map.RAM.Outputs.GetAddrType(_settings.outputs.OutNo));
-                    _settings.outputs.On = (b & 0b00000001) != 0;
-                    _settings.outputs.Dimmable = (b & 0b00010000) != 0;
-                    _settings.outputs.Negative = (b & 0b00100000) != 0;
-                    _settings.outputs.TimerOn = (b & 0b01000000) != 0;
-                    _settings.outputs.Present = (b & 0b10000000) != 0;
+                    int typeByte = comm.ReadRAM(map.RAM.Outputs.GetAddrType(_settings.outputs.OutNo));
+                    _settings.outputs.On = (typeByte & 0b00000001) != 0;
+                    _settings.outputs.Dimmable = (typeByte & 0b00010000) != 0;
+                    _settings.outputs.Negative = (typeByte & 0b00100000) != 0;
+                    _settings.outputs.TimerOn = (typeByte & 0b01000000) != 0;
+                    _settings.outputs.Present = (typeByte & 0b10000000) != 0;
 
                     DateTime date;
                   
@@ -720,8 +720,8 @@ namespace ELLETEC
                     
 
                     // Codes 0..3 map to 230, 12, 5 and 3 V. Codes 4..7 give 0.
-                    int b1 = (b & 0b00001110) >> 1;
-                    switch (b1)
+                    int voltageCode = (typeByte & 0b00001110) >> 1;
+                    switch (voltageCode)
                     {
                         case 0: _settings.outputs.Voltage = 230; break;
                         case 1: _settings.outputs.Voltage = 12; break;

@@ -175,9 +175,9 @@ namespace ELLETEC
         /// The same exact-Name rule applies to OutMap. A missing name gives null, so callers must
         /// check the result before using it.
         /// </summary>
-        public static OutMap Get(this List<OutMap> item, String s)
+        public static OutMap Get(this List<OutMap> list, String s)
         {
-            return item.Find(x => x.Name == s);
+            return list.Find(x => x.Name == s);
         }
     }
 

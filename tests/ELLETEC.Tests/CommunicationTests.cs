@@ -5,7 +5,7 @@ using Xunit;
 namespace ELLETEC.Tests
 {
     /// <summary>
-    /// The transport rules every job rests on, against the stand-in.
+    /// The transport rules the whole program rests on, against the stand-in.
     /// </summary>
     public class CommunicationTests
     {

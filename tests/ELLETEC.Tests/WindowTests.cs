@@ -9,7 +9,7 @@ using Xunit;
 namespace ELLETEC.Tests
 {
     /// <summary>
-    /// One test a job of the main window, on the stand-in, plus the checks the handlers rest on.
+    /// The main window on the stand-in: each of its tasks once, plus the checks the handlers rest on.
     /// </summary>
     public class WindowTests
     {
